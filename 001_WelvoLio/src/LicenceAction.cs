@@ -1,0 +1,13 @@
+using Crestron.SimplSharp;
+
+namespace WelvoLio
+{
+    /// <summary>
+    /// Outcome reported for a licence change.
+    /// </summary>
+    public enum LicenceAction
+    {
+        Activated,
+        Deactivated
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net.Http;
+using System.Threading.Tasks;
+using WelvoLio;
+using Newtonsoft.Json;
+using Crestron.SimplSharp;      // For Basic SIMPL# Classes
+using Crestron.SimplSharp.Reflection;
+
+namespace CommonShared.BaseDrivers.ExtensionDevice.API
+{
+    public static class LCCoreUpdater
+    {
+        public static void Update()
+        {
+            string[] files = Directory.GetFiles("/user/Data/UsedThirdPartyDrivers", "LCCore.dll", SearchOption.AllDirectories);
+
+            foreach(string file in files)
+                CrestronConsole.PrintLine(file);
+
+            var resp = GetFileStreamAsync("https://downloads.example/wp-content/uploads/woocommerce_uploads/LCCore/LCCore.zip").Result;
+            byte[] unzippedDll = UnzipDllAsync(resp).Result;
+
+            if (unzippedDll == null)
+            {
+                CrestronConsole.PrintLine("Couldn't unzip the downloaded file");
+                return;
+            }
+
+            foreach (string file in files)
+            {
+                if (!File.Exists(file))
+                    throw new FileNotFoundException("File not found.", "file");
+
+                File.WriteAllBytes(file, unzippedDll);
+            }
+        }
+
+        private static async Task<Stream> GetFileStreamAsync(string uri)
+        {
+            var _client = new HttpClient();
+            if (!Uri.TryCreate(uri, UriKind.Absolute, out var _))
+                throw new InvalidOperationException("URI is invalid.");
+            return await _client.GetStreamAsync(uri);
+        }
+
+        private static async Task<byte[]> UnzipDllAsync(Stream stream)
+        {
+            var archive = new ZipArchive(stream, ZipArchiveMode.Read);
+            var dll = archive.Entries.FirstOrDefault();
+            var fileStream = dll?.Open();
+            if (fileStream == null)
+                return null;
+            using var memoryStream = new MemoryStream();
+            await fileStream.CopyToAsync(memoryStream);
+            return memoryStream.ToArray();
+        }
+    }
+}

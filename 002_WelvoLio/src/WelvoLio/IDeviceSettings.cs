@@ -1,0 +1,7 @@
+namespace WelvoLio
+{
+    public interface IDeviceSettings
+    {
+        DeviceSettings Device { get; set; }
+    }
+}

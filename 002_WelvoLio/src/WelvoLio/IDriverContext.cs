@@ -1,0 +1,7 @@
+namespace WelvoLio
+{
+    public interface IDriverContext
+    {
+        string InstanceId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace WelvoLio
+{
+    public interface IHomeTile
+    {
+        void SetHometile(bool? boolTileSet);
+    }
+}

@@ -1,0 +1,8 @@
+namespace WelvoLio
+{
+    public enum IconsGeneral
+    {
+        icAlertRegular,//0
+        icQuestionmark//1
+    }
+}

@@ -1,0 +1,9 @@
+namespace WelvoLio
+{
+    public enum IconsHeat
+    {
+        icFireplaceOffDisabled,
+        icFireplaceOnDisabled,
+        icHeatingDisabled
+    }
+}

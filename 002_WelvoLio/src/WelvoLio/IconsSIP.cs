@@ -1,0 +1,11 @@
+namespace WelvoLio
+{
+    public enum IconsSIP
+    {
+        icSpinner,
+        icCallEnd,
+        icCallAnswer,
+        icAlertRegular,
+        icKeypadRegular
+    }
+}

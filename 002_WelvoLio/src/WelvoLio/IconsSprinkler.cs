@@ -1,0 +1,12 @@
+namespace WelvoLio
+{
+    public enum IconsSprinkler
+    {
+        icPoolRegular,
+        icSprinklersOff,
+        icSprinklersOn,
+        icPoolDisabled,
+        icSprinklersOffDisabled,
+        icSprinklersOnDisabled
+    }
+}

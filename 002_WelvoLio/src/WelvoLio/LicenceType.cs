@@ -1,0 +1,11 @@
+namespace WelvoLio
+{
+    public enum LicenceType
+    {
+        SiteLicence,
+        InstanceLicence,
+        NoLicence,
+        SubscriptionLicence,
+        SingleInstance
+    }
+}

@@ -1,0 +1,16 @@
+namespace WelvoLio
+{
+    public class Wrapper
+    {
+        public object Driverdata {get;set;}
+        public Wrapper()
+        {
+          
+
+        }
+
+        
+        
+
+    }
+}
