@@ -1,8 +1,6 @@
 using Crestron.SimplSharp;
 using Crestron.SimplSharp.WebScripting;
 using WelvoLio.Auth;
-using WelvoLio.RouteHandlerUtils;
-using WelvoLio.ViewModels;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.IO.Compression;

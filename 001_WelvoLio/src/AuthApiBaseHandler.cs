@@ -1,7 +1,6 @@
 using Crestron.SimplSharp;
 using Crestron.SimplSharp.CrestronIO;
 using WelvoLio.Auth;
-using WelvoLio.RouteHandlerUtils;
 using Newtonsoft.Json;
 using System;
 using System.Text;

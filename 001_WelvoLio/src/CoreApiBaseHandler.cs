@@ -4,7 +4,6 @@ using Crestron.SimplSharp.WebScripting;
 using Newtonsoft.Json;
 using System.IO.Compression;
 using WelvoLio.Auth;
-using WelvoLio.RouteHandlerUtils;
 namespace WelvoLio
 {
     internal class CoreApiBaseHandler: BaseCoreRequestHandler

@@ -73,6 +73,8 @@ namespace WelvoLio
             controller.RegisterHandler(new UpgradeWebApiBaseHandler("webapp-update", "checks if web app requires to be updated", controller, new AuthenticationPolicy { Post = true }));
             controller.RegisterHandler(new RemoveWebApiBaseHandler("webapp-remove", "Removes the Webapp from the System", controller, new AuthenticationPolicy { Post = true }));
             controller.RegisterHandler(new RoomDetailApiBaseHandler(LcCoreMetadata.RoomDetailEndpoint,"get single room details", controller));
+            controller.RegisterHandler(new DevicesApiBaseHandler("devices", "get System devices", controller));
+            controller.RegisterHandler(new ApiRootHandler("", "lists the core API routes", controller));
 
             memCache = MemoryCache.Default;
             var policy = new CacheItemPolicy();

@@ -1,7 +1,5 @@
 using Crestron.SimplSharp.WebScripting;
 using WelvoLio.Auth;
-using WelvoLio.RouteHandlerUtils;
-using WelvoLio.ViewModels;
 using Newtonsoft.Json;
 using System;
 

@@ -2,8 +2,6 @@ using Crestron.SimplSharp;
 using Crestron.SimplSharp.Reflection;
 using Crestron.SimplSharp.WebScripting;
 using WelvoLio.Auth;
-using WelvoLio.RouteHandlerUtils;
-using WelvoLio.ViewModels;
 using Newtonsoft.Json;
 
 
