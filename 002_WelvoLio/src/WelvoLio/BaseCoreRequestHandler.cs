@@ -8,8 +8,6 @@
  */
 using Crestron.SimplSharp;
 using Crestron.SimplSharp.CrestronIO;
-using Crestron.SimplSharp.CrestronLogger;
-using Crestron.SimplSharp.CrestronXmlLinq;
 using Crestron.SimplSharp.Reflection;
 using Crestron.SimplSharp.WebScripting;
 using WelvoLio.Auth;

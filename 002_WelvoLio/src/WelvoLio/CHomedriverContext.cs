@@ -3,7 +3,6 @@ using System.Web;
 using Crestron.SimplSharp;                          				// For Basic SIMPL# Classes
 using Newtonsoft.Json;
 
-using Crestron.SimplSharp.Net.Http;                                 //CWS
 
 namespace WelvoLio
 {

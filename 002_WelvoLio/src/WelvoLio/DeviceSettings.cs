@@ -1,14 +1,9 @@
 using Crestron.SimplSharp;                          			// For Basic SIMPL# Classes
-using Crestron.RAD.DeviceTypes.Generic;
 using Newtonsoft.Json;
 
 using Crestron.RAD.Common.BasicDriver;
-using Crestron.RAD.Common.DataStore;
-using Crestron.RAD.Common.Device;
 using System.Collections.Concurrent;
 
-using Crestron.RAD.DeviceTypes.ConfiguredCodec.General;
-using Crestron.RAD.DeviceTypes.ConfiguredCodec.GUI;
 
 using Crestron.SimplSharp.CrestronIO;				// For File
 using Crestron.SimplSharp.Reflection;

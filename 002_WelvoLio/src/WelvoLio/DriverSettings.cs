@@ -1,14 +1,8 @@
 using Crestron.SimplSharp;
 
 using Crestron.RAD.Common.BasicDriver;
-using Crestron.RAD.Common.Device;
-using Crestron.RAD.Common.DataStore;						// For DataStore
 
-using Crestron.RAD.DeviceTypes.Generic;						// For GenericIpDevice
-using Crestron.RAD.DeviceTypes.VideoConferencing;
 
-using Crestron.RAD.DeviceTypes.ConfiguredCodec.General;
-using Crestron.RAD.DeviceTypes.ConfiguredCodec.GUI;
 
 namespace WelvoLio
 {

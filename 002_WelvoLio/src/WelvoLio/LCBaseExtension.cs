@@ -1112,6 +1112,16 @@ namespace WelvoLio
             translationsDictionary.AddTranslation(culture, key, translation);
         }
 
+        public void SetValueToProperty<T>(string key, T value)
+        {
+            if (string.IsNullOrEmpty(key))
+            {
+                return;
+            }
+
+            ((PropertyValue<T>)Properties[key]).Value = value;
+        }
+
         /// <summary>
         /// Runs on the thread pool, so the value is set after the delay and not when this returns.
         /// Nothing is scheduled if the token is already cancelled.

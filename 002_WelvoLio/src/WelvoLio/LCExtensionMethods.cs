@@ -2,31 +2,15 @@ using Crestron.SimplSharp;
 using Crestron.RAD.Common.BasicDriver;
 using Crestron.SimplSharp.Reflection;
 using Newtonsoft.Json;
-using Crestron.RAD.Common.Ports.Fading;
 
 using Crestron.RAD.Common.Enums;
-using Crestron.RAD.Common.Events;
 using Crestron.RAD.Common.ExtensionMethods;
-using Crestron.RAD.Common.Instances;
 using Crestron.RAD.Common.Interfaces;
-using Crestron.RAD.Common.Interfaces.Device;
-using Crestron.RAD.Common.Interfaces.SubSystem;
-using Crestron.RAD.DeviceTypes.Generic;
 
-using Crestron.RAD.Common.Pools;
 using System;
 
 namespace WelvoLio
 {
-    /// <summary>
-    /// Envelope around the driver's own settings so GetSettingsCustom can recognise data that
-    /// SaveCustom produced.
-    /// </summary>
-    internal class Wrapper
-    {
-        public object Driverdata { get; set; }
-    }
-
     /// <summary>
     /// Extension methods for the IWelvoLio driver interface.
     /// </summary>

@@ -1,16 +1,9 @@
 using Crestron.SimplSharp;
-using Crestron.SimplSharp.CrestronCrypto;
 using Crestron.SimplSharp.CrestronIO;
-using Crestron.SimplSharp.CrestronLogger;
-using Crestron.SimplSharpPro.UI;
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json;
-using Crestron.SimplSharpPro;                       	// For Basic SIMPL#Pro classes
-using Crestron.SimplSharpPro.CrestronThread;        	// For Threading
-using Crestron.SimplSharpPro.Diagnostics;		    	// For System Monitor Access
-using Crestron.SimplSharpPro.DeviceSupport;         	// For Generic Device Support
 using System.Threading;
 namespace WelvoLio
 {

@@ -6,8 +6,6 @@ using System.Linq;
 using Crestron.RAD.Common.Transports;
 using Crestron.RAD.Common.Interfaces;									// For ICrestronControl
 using Crestron.RAD.Common.BasicDriver;
-using Crestron.RAD.Common.Utilities;
-using Crestron.RAD.Common.Events;
 using Crestron.RAD.Common.Attributes.Programming; 	// For [Category] attribute
 using Crestron.RAD.DeviceTypes.AudioVideoSwitcher;
 using Crestron.RAD.Common.ExtensionMethods;
@@ -16,10 +14,6 @@ using Crestron.SimplSharp.CrestronIO;									// For File
 using Crestron.SimplSharp.Reflection;
 using Newtonsoft.Json;
 using System;
-using Crestron.SimplSharp.Net.Http;
-using Crestron.RAD.Common.Interfaces.Device;
-using Crestron.RAD.Common.Interfaces.SubSystem;
-using Crestron.RAD.DeviceTypes.Generic;
 
 #endregion DLR - SIMPL# class directives
 

@@ -2,9 +2,7 @@
 using Crestron.SimplSharp;										// For Basic SIMPL# Classes
 using Crestron.RAD.Common.Transports;                                       // For ISerialTransport
 using Crestron.RAD.Common.BasicDriver;
-using Crestron.RAD.Common.Events;
 using Crestron.RAD.DeviceTypes.Gateway;
-using Crestron.RAD.Common.Utilities;						// For Logger
 using System;
 using System.Collections.Concurrent;
 #endregion DLR - SIMPL# class directives

@@ -90,7 +90,7 @@ namespace WelvoLio
             if (sender != this && Driver.ProductId == e.ProductId && LicenceType != LicenceType.InstanceLicence)
                 switch (e.LicenceAction)
                 {
-                    case LicenceAction.AddLicence:
+                    case LicenceAction.Activated:
                         {
                             if (Iset == false || DemoActive)
                             {
@@ -102,7 +102,7 @@ namespace WelvoLio
                             break;
                         }
 
-                    case LicenceAction.RemoveLicence:
+                    case LicenceAction.Deactivated:
                         {
                             if (Iset && DemoActive == false)
                                 await Deactivate(false);

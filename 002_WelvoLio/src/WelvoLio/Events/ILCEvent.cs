@@ -1,4 +1,3 @@
-using Crestron.SimplSharp.CrestronXml;
 using System;
 
 namespace WelvoLio.Events

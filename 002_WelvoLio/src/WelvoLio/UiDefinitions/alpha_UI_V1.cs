@@ -9,7 +9,6 @@
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using WelvoLio.Drivers;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 
