@@ -1,21 +1,12 @@
 using System;
-using Crestron.RAD.ProgramLibrary.ProgramLibraryFactory;
-using Crestron.RAD.ProgramLibrary.ProgramLibraryFactory.Interfaces;
-using Crestron.SimplSharp.CrestronSockets;
 using Crestron.RAD.Common.BasicDriver;
 using Crestron.RAD.Common.Enums;
-using Crestron.RAD.Common.Ports.CPort;
 using Crestron.RAD.Common.Interfaces;
 using Crestron.RAD.Common.Transports;
-using Crestron.RAD.Common.Events;
 using Crestron.RAD.Common.Attributes.Programming;
 using Crestron.RAD.Common.ExtensionMethods;
-using LC.Debugger.ProgramLoggingConfigEditor;
 using WelvoLio;
-using REGCOM;
-using LCServiceConfiguration;
-using LC.Debugger.LCDebugger;
-using InnerRange.HardwareInt;
+using static LC.Debugger.LCDebugger;
 
 
 namespace VELRAZO

@@ -14,15 +14,11 @@ namespace VELRAZO
     using Crestron.RAD.Common;
     using Crestron.RAD.Common.Attributes.Programming;
     using Crestron.RAD.Common.BasicDriver;
-    using Crestron.RAD.AV.OOBE;
-    using Server;
-    using static Server.SERVER;
-    using Crestron.RAD.DeviceTypes.MeterInterface;
     using WelvoLio;
     using Newtonsoft.Json;
     using System.Net.Http;
     using Lcd.Logging;
-    using LC.Debugger.LCDebugger;   
+    using static LC.Debugger.LCDebugger;   
     using Lcd.Logging.Abstractions;
 
     public partial class BRIDEZO : LcBaseExtension, ICloudConnected, ISerial, IDebugContext

@@ -2,18 +2,12 @@ namespace VELRAZO
 {
     using Crestron.RAD.Common.Attributes.Programming;
     using Crestron.RAD.Common.Interfaces;
-    using Crestron.RAD.Common.Interfaces.Door;
     using WelvoLio;
     using LC.Debugger;
-    using WelvoLio.Utilities;
-    using LCRad.ProAv.CrestronUx.Common;
     using System;
     using System.Net.Http;
-    using Crestron.SimplSharpPro;
-    using LC.AdapterServices.Config.Contracts.Door;
     using Crestron.RAD.Common.BasicDriver;
     using Lcd.Logging;
-    using WelvoLio.Utilities.Config;
 
     
     public partial class BRIDEZO : LcBaseExtension, ICloudConnected, ISerial, IDisposable, LCDebugger.IDebugContext

@@ -1,21 +1,14 @@
 using System;
 using WelvoLio;
-using WelvoLio.CommonJSONContext;
-using WelvoLio.TimerHelpers;
 using Crestron.RAD.Common;
 using Crestron.RAD.Common.Interfaces;
 using Crestron.RAD.Common.Transports;
 using Crestron.RAD.Common.Attributes;
 using Crestron.RAD.Common.Attributes.Programming;
 using Crestron.RAD.Common.Enums;
-using Crestron.RAD.DeviceTypes.Controls;
 using LC.Debugger;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using SimplSharpHelperInterface.MiscUtils;
-using ClearOne;
-using ClearOne.Driver;
-using LCCore;
 
 namespace VELRAZO
 {

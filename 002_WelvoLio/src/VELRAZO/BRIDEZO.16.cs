@@ -4,21 +4,18 @@ namespace VELRAZO
     using System.Linq;
     using System.Timers;
 
-    using Crestron.RAD.ApplicationTypes.Gateway;
     using Crestron.RAD.Common.Attributes.Programming;
     using Crestron.RAD.Common.BasicDriver;
     using Crestron.RAD.Common.Transports;
     using Crestron.RAD.Common.Enums;
     using Crestron.RAD.Common.ExtensionMethods;
     using Crestron.RAD.Common.Interfaces;
-    using Crestron.RAD.Common.Interfaces.CloudConnection;
     using Crestron.RAD.DeviceTypes.Gateway;
 
     using InnerRangeHardware;
     using InnerRangeHardware.Entity;
 
     using WelvoLio;
-    using LC.Debugger.LCDebugger;
 #pragma warning disable
     public partial class BRIDEZO : LcBaseExtension, ICloudConnected, ISerial
     {
@@ -438,7 +435,5 @@ namespace VELRAZO
             // hardware above are being shut down.
             base.Dispose();
         }
-
-        public GatewayPairedDeviceInformation pairedDeviceInfo { get; set; }
     }
 }

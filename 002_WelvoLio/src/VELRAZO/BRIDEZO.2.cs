@@ -1,13 +1,11 @@
 using Crestron.RAD.Common.Transports;
 using Crestron.RAD.Common.Enums;
-using Lanrovan_Driver.Common;
 using System;
 using WelvoLio;
 using Newtonsoft.Json;
 using System.Linq;
 using Crestron.RAD.Common.Attributes.Programming;
 using Crestron.SimplSharp;
-using Crestron.SimplSharpPro;
 using Crestron.SimplSharp.CrestronIO;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
@@ -202,7 +200,7 @@ namespace VELRAZO
         /// Door 10 events use HasPermissionDoor10. Event names are what programs bind to, so
         /// renaming one changes the programming interface.
         /// </summary>
-        [ProgrammableEvent("Door 10 Unlocked")][IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor10), Crestron.RAD.Common.Attributes.Programming.OperationType.Event)] public event Action  Door10Unlocked10;
+        [ProgrammableEvent("Door 10 Unlocked")][IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor10), Crestron.RAD.Common.Attributes.Programming.OperationType.Event)] public event Action  DoorUnlocked10;
         [ProgrammableEvent("Door 10 Locked")][IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor10), Crestron.RAD.Common.Attributes.Programming.OperationType.Event)] public event Action DoorLocked10;
         [ProgrammableEvent("Door 10 Opened")][IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor10), Crestron.RAD.Common.Attributes.Programming.OperationType.Event)] public event Action DoorOpened10;
         [ProgrammableEvent("Door 10 Closed")][IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor10), Crestron.RAD.Common.Attributes.Programming.OperationType.Event)] public event Action DoorClosed10;

@@ -2,14 +2,11 @@ using System;
 using Crestron.RAD.Common.BasicDriver;
 using Crestron.SimplSharp;
 using Crestron.RAD.Common.Enums;
-using Crestron.RAD.DeviceTypes.ControlSystem;
 using Crestron.RAD.Common.Transports;
 using Crestron.RAD.Common.Interfaces;
-using Crestron.RAD.Common.Events;
 
 using Crestron.RAD.Common.Attributes.Programming;
 using Crestron.RAD.Common.ExtensionMethods;
-using Crestron.RAD.Common.Logging;
 using Crestron.SimplSharp.CrestronIO;
 using Newtonsoft.Json;
 using WelvoLio;

@@ -3,49 +3,21 @@ using Newtonsoft.Json;
 
 using Crestron.SimplSharp;                          				// For Basic SIMPL# Classes
 using Crestron.SimplSharp.CrestronIO;
-using Crestron.SimplSharpPro;                       				// For Basic SIMPL#Pro classes
 
-using LC.Controls.Logging;
 
 using Crestron.RAD.Common.BasicDriver;
-using Crestron.RAD.Common.Logging;
 using Crestron.RAD.Common.Enums;
 using Crestron.RAD.Common.Transports;
 using Crestron.RAD.Common;
 using Crestron.RAD.Common.Interfaces;
-using RADCommon.Interfaces;
-using Crestron.RAD.Device;
-using Crestron.RAD.DriverModuleLibrary;
 using Crestron.RAD.Common.Attributes.Programming;
 
-using Crestron.RAD.Common.Transports.SecureTcpClient;
-using RADAVReceiver.Video;
-using Crestron.RAD.Common.Eventing;
-using DomainInterfaces;
 using System.Net.Http;
-using WelvoLio.Framework.LcPlugin;
 
 namespace VELRAZO
 {
   public partial class BRIDEZO : WelvoLio.LcBaseExtension, ICloudConnected, ISerial, IDisposable, LC.Debugger.LCDebugger.IDebugContext
   {
-        /// <summary>
-        /// Reads the door's permission on every call and caches nothing, so whatever asks whether a
-        /// door event is supported sees the current value of HasPermission on Division1Door25, not
-        /// the value at startup.
-        /// </summary>
-        public bool HasPermissionDoor25
-        {
-            get
-            {
-                // Division1Door25 must be assigned before anything reads this property; if it is
-                // null when support is checked, the getter throws instead of returning false.
-                var permission = Division1Door25.HasPermission;
-
-                return permission;
-            }
-        }
-
         /// <summary>
         /// The IsSupported attribute names this property through nameof, so renaming
         /// HasPermissionDoor25 without also changing the attribute stops the build rather than
@@ -54,22 +26,6 @@ namespace VELRAZO
         [ProgrammableEvent("Door 25 Held Open")]
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor25))]
         public event Action DoorHeldOpen25;
-
-        /// <summary>
-        /// Each door from 25 to 39 follows the same rule: one public permission property that reads
-        /// HasPermission from its own Division1 door object, with that door's events gated on it.
-        /// </summary>
-        public bool HasPermissionDoor26
-        {
-            get
-            {
-                // Door 26 depends only on Division1Door26. Pointing this at another door's object
-                // would offer or hide door 26 events according to the wrong door.
-                var permission = Division1Door26.HasPermission;
-
-                return permission;
-            }
-        }
 
         /// <summary>
         /// The text in ProgrammableEvent is the label shown for the event. The number in the label,
@@ -105,20 +61,6 @@ namespace VELRAZO
         public event Action DoorHeldOpen26;
 
         /// <summary>
-        /// Door 27 follows the door 26 pattern, reading Division1Door27, and its six events are all
-        /// gated on this property.
-        /// </summary>
-        public bool HasPermissionDoor27
-        {
-            get
-            {
-                var permission = Division1Door27.HasPermission;
-
-                return permission;
-            }
-        }
-
-        /// <summary>
         /// These are field-like events, so raising one with no subscribers leaves it null. Any code
         /// that raises it has to check for null or use the null-conditional call first.
         /// </summary>
@@ -146,20 +88,6 @@ namespace VELRAZO
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor27))]
         public event Action DoorHeldOpen27;
 
-        /// <summary>
-        /// Door 28 reads Division1Door28. Each door's permission is independent of the others, so
-        /// giving one door permission affects no other door.
-        /// </summary>
-        public bool HasPermissionDoor28
-        {
-            get
-            {
-                var permission = Division1Door28.HasPermission;
-
-                return permission;
-            }
-        }
-
         [ProgrammableEvent("Door 28 Unlocked")]
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor28))]
         public event Action DoorUnlocked28;
@@ -183,19 +111,6 @@ namespace VELRAZO
         [ProgrammableEvent("Door 28 Held Open")]
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor28))]
         public event Action DoorHeldOpen28;
-
-        /// <summary>
-        /// Door 29 reads Division1Door29 and gates the six door 29 events below.
-        /// </summary>
-        public bool HasPermissionDoor29
-        {
-            get
-            {
-                var permission = Division1Door29.HasPermission;
-
-                return permission;
-            }
-        }
 
         [ProgrammableEvent("Door 29 Unlocked")]
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor29))]
@@ -221,20 +136,6 @@ namespace VELRAZO
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor29))]
         public event Action DoorHeldOpen29;
 
-        /// <summary>
-        /// Door 30 reads Division1Door30. The attribute's first argument is nameof(BRIDEZO), so
-        /// renaming the class means checking every IsSupported attribute here as well.
-        /// </summary>
-        public bool HasPermissionDoor30
-        {
-            get
-            {
-                var permission = Division1Door30.HasPermission;
-
-                return permission;
-            }
-        }
-
         [ProgrammableEvent("Door 30 Unlocked")]
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor30))]
         public event Action DoorUnlocked30;
@@ -258,19 +159,6 @@ namespace VELRAZO
         [ProgrammableEvent("Door 30 Held Open")]
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor30))]
         public event Action DoorHeldOpen30;
-
-        /// <summary>
-        /// Door 31 reads Division1Door31 and gates the six door 31 events below.
-        /// </summary>
-        public bool HasPermissionDoor31
-        {
-            get
-            {
-                var permission = Division1Door31.HasPermission;
-
-                return permission;
-            }
-        }
 
         [ProgrammableEvent("Door 31 Unlocked")]
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor31))]
@@ -296,19 +184,6 @@ namespace VELRAZO
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor31))]
         public event Action DoorHeldOpen31;
 
-        /// <summary>
-        /// Door 32 reads Division1Door32 and gates the six door 32 events below.
-        /// </summary>
-        public bool HasPermissionDoor32
-        {
-            get
-            {
-                var permission = Division1Door32.HasPermission;
-
-                return permission;
-            }
-        }
-
         [ProgrammableEvent("Door 32 Unlocked")]
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor32))]
         public event Action DoorUnlocked32;
@@ -332,19 +207,6 @@ namespace VELRAZO
         [ProgrammableEvent("Door 32 Held Open")]
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor32))]
         public event Action DoorHeldOpen32;
-
-        /// <summary>
-        /// Door 33 reads Division1Door33 and gates the six door 33 events below.
-        /// </summary>
-        public bool HasPermissionDoor33
-        {
-            get
-            {
-                var permission = Division1Door33.HasPermission;
-
-                return permission;
-            }
-        }
 
         [ProgrammableEvent("Door 33 Unlocked")]
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor33))]
@@ -370,19 +232,6 @@ namespace VELRAZO
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor33))]
         public event Action DoorHeldOpen33;
 
-        /// <summary>
-        /// Door 34 reads Division1Door34 and gates the six door 34 events below.
-        /// </summary>
-        public bool HasPermissionDoor34
-        {
-            get
-            {
-                var permission = Division1Door34.HasPermission;
-
-                return permission;
-            }
-        }
-
         [ProgrammableEvent("Door 34 Unlocked")]
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor34))]
         public event Action DoorUnlocked34;
@@ -406,19 +255,6 @@ namespace VELRAZO
         [ProgrammableEvent("Door 34 Held Open")]
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor34))]
         public event Action DoorHeldOpen34;
-
-        /// <summary>
-        /// Door 35 reads Division1Door35 and gates the six door 35 events below.
-        /// </summary>
-        public bool HasPermissionDoor35
-        {
-            get
-            {
-                var permission = Division1Door35.HasPermission;
-
-                return permission;
-            }
-        }
 
         [ProgrammableEvent("Door 35 Unlocked")]
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor35))]
@@ -444,19 +280,6 @@ namespace VELRAZO
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor35))]
         public event Action DoorHeldOpen35;
 
-        /// <summary>
-        /// Door 36 reads Division1Door36 and gates the six door 36 events below.
-        /// </summary>
-        public bool HasPermissionDoor36
-        {
-            get
-            {
-                var permission = Division1Door36.HasPermission;
-
-                return permission;
-            }
-        }
-
         [ProgrammableEvent("Door 36 Unlocked")]
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor36))]
         public event Action DoorUnlocked36;
@@ -480,19 +303,6 @@ namespace VELRAZO
         [ProgrammableEvent("Door 36 Held Open")]
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor36))]
         public event Action DoorHeldOpen36;
-
-        /// <summary>
-        /// Door 37 reads Division1Door37 and gates the six door 37 events below.
-        /// </summary>
-        public bool HasPermissionDoor37
-        {
-            get
-            {
-                var permission = Division1Door37.HasPermission;
-
-                return permission;
-            }
-        }
 
         [ProgrammableEvent("Door 37 Unlocked")]
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor37))]
@@ -518,19 +328,6 @@ namespace VELRAZO
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor37))]
         public event Action DoorHeldOpen37;
 
-        /// <summary>
-        /// Door 38 reads Division1Door38 and gates the six door 38 events below.
-        /// </summary>
-        public bool HasPermissionDoor38
-        {
-            get
-            {
-                var permission = Division1Door38.HasPermission;
-
-                return permission;
-            }
-        }
-
         [ProgrammableEvent("Door 38 Unlocked")]
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor38))]
         public event Action DoorUnlocked38;
@@ -554,21 +351,6 @@ namespace VELRAZO
         [ProgrammableEvent("Door 38 Held Open")]
         [IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor38))]
         public event Action DoorHeldOpen38;
-
-        /// <summary>
-        /// Door 39 is the last door here and reads Division1Door39. Adding door 40 means copying
-        /// the whole pattern: a permission property, six events, and six attributes that all name
-        /// the new property.
-        /// </summary>
-        public bool HasPermissionDoor39
-        {
-            get
-            {
-                var permission = Division1Door39.HasPermission;
-
-                return permission;
-            }
-        }
 
         /// <summary>
         /// The events for each door are declared in the same order: Unlocked, Locked, Opened,

@@ -4,20 +4,13 @@ using System;
 using Crestron.RAD.Common.BasicDriver;
 
 using Crestron.RAD.Common.Interfaces;
-using Crestron.RAD.DeviceTypes.DiscreteIoModules;
-using Crestron.RAD.DeviceTypes.MiscellaneousProducts;
 using System.Reflection;
 
 using Crestron.RAD.Common.Transports;
-using HUC012Database;
-using static HUC012Database.Module;
 using Crestron.RAD.Common.Enums;
-using Crestron.RAD.Common.Interfaces.OSD;
 using WelvoLio;
 using Crestron.RAD.Common;
-using Crestron.RAD.Common.Results;
 using Crestron.RAD.Common.Attributes.Programming;
-using Crestron.RAD.Common.Events;
 
 namespace VELRAZO
 {

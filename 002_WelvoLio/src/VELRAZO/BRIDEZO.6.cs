@@ -1,32 +1,17 @@
 using System;
-using RADCommon.ExtensionClasses;
-using RADCommon.TypeClasses.EventArgsClasses;
-using RADCommon.TypeClasses.SerialPortClasses;
-using Crestron.RAD.ProgramLibrary.EventClasses.Events;
-using Crestron.RAD.Common.Attributes.ClassInformation;
-using Crestron.RAD.Common.BaseClasses;
 using Crestron.RAD.Common.Enums;
 using Crestron.RAD.Common.Interfaces;
-using Crestron.RAD.Common.Interfaces.CloudServices;
 using Crestron.RAD.Common.Transports;
-using Crestron.RAD.Protocols.HomekitStructures.Common;
 using Crestron.RAD.Common.Attributes.Programming;
-using HomeKit.Driver.Hap;
-using Crestron.SimplSharp.Cryptography.X509Certificates;
 using Lcd.Logging;
-using Lcd.Logging.enums;
 using LC.Debugger;
 
 namespace VELRAZO
 {
     using System;
-    using Crestron.RAD.Common.Attributes.ClassInformation;
-    using Crestron.RAD.Common.BaseClasses;
     using Crestron.RAD.Common.Enums;
     using Crestron.RAD.Common.Interfaces;
-    using Crestron.RAD.Common.Interfaces.CloudServices;
     using Crestron.RAD.Common.Transports;
-    using Crestron.RAD.ProgramLibrary.ObjectTypes.Room;
     using Crestron.RAD.Common.Attributes.Programming;
     using WelvoLio;
     using System.Security.Policy;

@@ -1,11 +1,6 @@
 using System;
 using WelvoLio;
-using Crestron.RAD.Common.Exceptions;
-using Crestron.RAD.Common.Actions;
-using Crestron.RAD.Common.ExtensionBase;
 using Crestron.RAD.Common.Enums;
-using Crestron.RAD.Common.Exceptions.ExceptionBase;
-using Crestron.RAD.Common.Transport;
 using Newtonsoft.Json.Linq;
 using Crestron.RAD.Common.Interfaces;
 using Crestron.RAD.Common.Attributes.Programming;

@@ -1,15 +1,10 @@
 using WelvoLio;
 using Crestron.RAD.Common.Enums;
 using Crestron.RAD.Common.Interfaces;
-using LC.Logger;
-using Crestron.RAD.Common.Logging;
 using Crestron.RAD.Common.BasicDriver;
 using Crestron.RAD.Common.Attributes.Programming;
 using System;
-using Crestron.RAD.Common.Events;
 using System.Net.Http;
-using System.Runtime.Remoting.Messaging;
-using InnerRange.Integriti;
 
 namespace VELRAZO
 {

@@ -8,21 +8,17 @@ using System.Threading.Tasks;
 using System.Timers;
 using Crestron.RAD.Common;
 using Crestron.RAD.Common.Attributes.Programming;
-using Crestron.RAD.Common.Attributes.System;
 using Crestron.RAD.Common.BasicDriver;
 using Crestron.RAD.Common.Enums;
-using Crestron.RAD.Common.Events;
 using Crestron.RAD.Common.Interfaces;
 using Crestron.RAD.Common.Interfaces.ExtensionDevice;
 using Crestron.RAD.Common.Transports;
 using Crestron.RAD.DeviceTypes.ExtensionDevice;
-using Crestron.RAD.DeviceTypes.Interfaces;
 using LC.Debugger;
 using WelvoLio;
 using System.Text.RegularExpressions;
-using LC.Debugger.Logging;
 using System.Runtime.CompilerServices;
-using LC.Debugger.LCDebugger;
+using static LC.Debugger.LCDebugger;
 using Newtonsoft.Json;
 
 namespace VELRAZO
@@ -39,6 +35,7 @@ namespace VELRAZO
         private bool _unlockInternalState;
         private bool _forceInternalState;
         private bool _heldOpenInternalState;
+        private readonly Dictionary<int, bool[]> doorInternalStates = new Dictionary<int, bool[]>();
 
         /// <summary>
         /// Open and Close are kept as opposites: setting one sets the other to the inverse. The
@@ -203,14 +200,15 @@ namespace VELRAZO
 
         public override void Connect()
         {
-            // With no saved settings, a new unique ID is created and saved; later runs load that
-            // saved copy.
+            // With no saved settings, or settings saved without an ID (the licence key attribute
+            // saves them before Connect), a new unique ID is created and saved; later runs load
+            // that saved copy.
             var settings = GetDriverSettings();
             if (settings != null)
             {
                 BaseDriverSettings = settings as DriverSettings;
             }
-            else
+            if (string.IsNullOrEmpty(BaseDriverSettings.UniqueID))
             {
                 BaseDriverSettings.UniqueID = Guid.NewGuid().ToString();
                 saveDriverSettings(BaseDriverSettings);
@@ -394,7 +392,7 @@ namespace VELRAZO
                 SetValueToProperty($"doorNameKey{door.EntityInfo.ReportingID}", door.EntityInfo.Name);
 
                 // The door's state is read at load time without raising events, because
-                // triggerEvent stays false. It still updates the shared transition flags.
+                // triggerEvent stays false. It still updates the door's transition flags.
                 var doorState = (InnerRangeHardware.Entity.DoorPublicState)door.CurrentState;
 
                 UpdateDoorStatus(doorState, doorNumber);
@@ -516,17 +514,19 @@ namespace VELRAZO
         /// forced/held open and locked out at the same time; each group below is decided on its
         /// own, with the first matching flag in a group winning.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void UpdateDoorStatus(InnerRangeHardware.Entity.DoorPublicState stateEnum, int reportingId, bool triggerEvent = false)
         {
+            var flags = doorInternalStates.TryGetValue(reportingId, out var saved) ? saved : new bool[6];
+            (_lockInternalState, _unlockInternalState, _openInternalState, _closeInternalState, _forceInternalState, _heldOpenInternalState) = (flags[0], flags[1], flags[2], flags[3], flags[4], flags[5]);
             var stateValue = ((int)stateEnum).ToString();
             DebugPrint($"Trigger event: {triggerEvent}", nameof(UpdateDoorStatus));
             DebugPrint("State value: " + stateValue, nameof(UpdateDoorStatus));
             DebugPrint("State enum: " + stateEnum, nameof(UpdateDoorStatus));
             DebugPrint("Reporting ID: " + reportingId, nameof(UpdateDoorStatus));
 
-            // An event fires only on a transition: when triggerEvent is set and the shared flag
-            // for that state was not already on. The flags are shared by all doors, so a change on
-            // one door can hide the same change on another.
+            // An event fires only on a transition: when triggerEvent is set and this door's flag
+            // for that state was not already on. Each door keeps its own flags.
             if (stateEnum.HasFlag(InnerRangeHardware.Entity.DoorPublicState.Locked))
             {
                 SetValueToProperty($"doorStatusText{reportingId}", "^locked");
@@ -596,9 +596,8 @@ namespace VELRAZO
                 SetValueToProperty($"doorForcedHeldOpenStatusText{reportingId}", "^heldOpen");
                 SetValueToProperty($"doorLayoutStatusForcedHeldOpenVisibilityKey{reportingId}", true);
 
-                // A held-open transition raises the same DoorForced event family as a forced door.
                 if (triggerEvent && !HeldOpenInternalState)
-                    TriggerEvent(reportingId, @"DoorForced\d+");
+                    TriggerEvent(reportingId, @"DoorHeldOpen\d+");
 
                 HeldOpenInternalState = true;
             }
@@ -623,6 +622,8 @@ namespace VELRAZO
 
                 SetValueToProperty($"actionButtonsVisibilityKey{reportingId}", true);
             }
+
+            doorInternalStates[reportingId] = new[] { _lockInternalState, _unlockInternalState, _openInternalState, _closeInternalState, _forceInternalState, _heldOpenInternalState };
         }
 
         private void PollTimer_Elapsed(object sender, ElapsedEventArgs e)
@@ -663,15 +664,6 @@ namespace VELRAZO
             }
         }
 
-        private void SetValueToProperty<T>(string key, T value)
-        {
-            if (string.IsNullOrEmpty(key))
-            {
-                return;
-            }
-
-            ((PropertyValue<T>)Properties[key]).Value = value;
-        }
         #endregion
 
         private void AddStringProperty(string key, string value)
