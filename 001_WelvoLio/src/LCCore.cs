@@ -218,6 +218,7 @@ namespace WelvoLio
             VerifyWebapp();
             UpdateContext();
             UpdateDevices();
+            GatherLcDevicesFromConfig();
 
             // The presence of the locations folder is what identifies the Crestron Home platform.
             if (Directory.Exists(LcCoreMetadata.LocationsJsonDirectory))
@@ -300,6 +301,7 @@ namespace WelvoLio
             {
                 if (SystemDevices != null)
                 {
+                    var map = new ConcurrentDictionary<string, Device>();
                     // A device with several LC_DriverID attributes is yielded once per attribute.
                     // The inner loop then sees it repeatedly, but the ContainsKey guard makes the
                     // repeats harmless.
@@ -312,12 +314,12 @@ namespace WelvoLio
                             .Where(attribute => attribute.AttributeId == "LC_DriverID")
                             .Select(attribute => attribute.DefaultValue))
                         {
-                            // First writer wins. An id already mapped keeps its old device even if
-                            // the configuration now moves it elsewhere, and ids dropped from the
-                            // configuration are never removed.
-                            if (!LcDevicesFromConfig.ContainsKey(inst)) LcDevicesFromConfig.TryAdd(inst, lcDevice);
+                            // The map is rebuilt from the file each time, so a moved, renamed or
+                            // removed driver shows as the configuration now has it.
+                            map.TryAdd(inst, lcDevice);
                         }
                     }
+                    LcDevicesFromConfig = map;
                 }
             }
             catch (Exception e)

@@ -23,6 +23,7 @@ namespace WelvoLio
             // some simple response hearder work.
             Response.StatusCode = 200;
             Response.ContentType = "application/json";
+            if (LCCore.Platform == "CrestronHome") LCCore.UpdateCHInfo();
 
             List<Room> rooms = LCCore.SystemLocations.Rooms;
             foreach (var location in rooms)

@@ -51,11 +51,17 @@ namespace WelvoLio.API
                 var file = request.QueryString["filename"] ?? string.Empty;
                 var filename = GetImportFileName(file, filepath);
 
-                // On this path an existing target file is not deleted first, so File.Move can
-                // throw when the name is already in the import folder.
                 if (File.Exists(filepath))
                 {
                     var newFilePath = Path.Combine(FinalFilePath, filename);
+
+                    // Deleted first so a re-upload with the same name replaces the earlier
+                    // package instead of failing the move.
+                    if (File.Exists(newFilePath))
+                    {
+                        File.Delete(newFilePath);
+                    }
+
                     File.Move(filepath, newFilePath);
                 }
             }

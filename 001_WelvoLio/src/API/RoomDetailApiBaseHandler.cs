@@ -26,6 +26,8 @@ namespace WelvoLio.API
                 Response.StatusCode = 200;
                 var roomId = Request.RouteData.Values["data"].ToString();
                 room = LCCore.SystemLocations.Rooms.FirstOrDefault(x => x.RegistryId.ToString() == roomId);
+                if (LCCore.Platform == "CrestronHome") LCCore.UpdateCHInfo();
+                if (room != null) room._instances = LCCore.drivers.Values.Where(driver => driver.CHRoomID == room.RegistryId).ToList();
             }
 
             if (room == null)
