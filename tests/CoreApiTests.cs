@@ -143,13 +143,9 @@ namespace Tests
         public void ConsoleCommandListsProductsAndInstances()
         {
             var driver = PlacedDriver();
-            var output = new StringWriter();
-            var stdout = Console.Out;
-            Console.SetOut(output);
-            try { Assert.True(CrestronConsole.RunCommand("LCCore")); }
-            finally { Console.SetOut(stdout); }
-            Assert.Contains("Product Loaded BRIDEZO", output.ToString());
-            Assert.Contains($"Instance WELROFEN{driver.DriverID}", output.ToString());
+            var output = Harness.Console("LCCore");
+            Assert.Contains("Product Loaded BRIDEZO", output);
+            Assert.Contains($"Instance WELROFEN{driver.DriverID}", output);
         }
 
         [Fact]

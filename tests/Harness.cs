@@ -20,6 +20,7 @@ namespace Tests
     {
         internal static readonly string Root = Path.Combine(Path.GetTempPath(), "welvolio-tests-" + Guid.NewGuid().ToString("N"));
         internal static int WebPort;
+        internal static string VersionsFile;
         internal const string AdvancedPassword = "advanced-pass";
 
         [ModuleInitializer]
@@ -29,7 +30,11 @@ namespace Tests
             WebPort = FreePort();
             Environment.SetEnvironmentVariable("CRESTRON_WEB_PORT", WebPort.ToString());
             Environment.SetEnvironmentVariable("CRESTRON_DATA_DIR", Path.Combine(Root, "data"));
-            Environment.SetEnvironmentVariable("LC_VENDOR_SERVER", $"http://127.0.0.1:{FreePort()}");
+            var vendorPort = FreePort();
+            VersionsFile = Path.Combine(Root, "versions.json");
+            File.Copy(Path.Combine(AppContext.BaseDirectory, "versions.json"), VersionsFile);
+            VendorServer.Program.Start(vendorPort, VersionsFile);
+            Environment.SetEnvironmentVariable("LC_VENDOR_SERVER", $"http://127.0.0.1:{vendorPort}");
             var accounts = Path.Combine(Root, "accounts.json");
             File.WriteAllText(accounts, $"{{\"advanceduser\":\"{AdvancedPassword}\"}}");
             Environment.SetEnvironmentVariable("CRESTRON_ACCOUNTS", accounts);
@@ -66,6 +71,25 @@ namespace Tests
             ControllerHost.Start(driver, values);
             WaitFor(() => driver.Licence.Iset || !driver.Licence.Mset);
             return driver;
+        }
+
+        /// <summary>Quits the driver and starts it again under the same driver id, as after a controller restart.</summary>
+        internal static BRIDEZO Restart(BRIDEZO driver, string panel)
+        {
+            driver.Dispose();
+            typeof(Crestron.RAD.Common.BasicDriver.ABasicDriver).GetField("lastId", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, driver.DriverID - 1);
+            return Driver(panel);
+        }
+
+        /// <summary>Runs a controller console line and returns what it printed.</summary>
+        internal static string Console(string line)
+        {
+            var output = new StringWriter();
+            var stdout = System.Console.Out;
+            System.Console.SetOut(output);
+            try { Assert.True(Crestron.SimplSharp.CrestronConsole.RunCommand(line)); }
+            finally { System.Console.SetOut(stdout); }
+            return output.ToString();
         }
 
         internal static object Value(AExtensionDevice driver, string key) => driver.CommittedValues.TryGetValue(key, out var v) ? v : null;

@@ -470,9 +470,9 @@ namespace WelvoLio
                 CrestronConsole.PrintLine($"Error in {methodName} : {e.Message}");
             }
 
-            // Any failure, such as the server being unreachable or an unparsable version, falls
-            // through to true and triggers a reinstall.
-            return true;
+            // Any failure, such as the server being unreachable or an unparsable version, leaves
+            // the installed web app as it is.
+            return false;
 
         }
 

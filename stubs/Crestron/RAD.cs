@@ -196,6 +196,8 @@ namespace Crestron.RAD.Common.BasicDriver
         public string Label { get; set; }
         public UserAttributeDataType DataType { get; set; }
         public string DefaultValue { get; set; }
+        /// <summary>The value the controller pushes: the one it persisted for the attribute, else the default.</summary>
+        public string Value { get; set; }
     }
 
     /// <summary>
@@ -207,6 +209,7 @@ namespace Crestron.RAD.Common.BasicDriver
         private static int lastId;
         private static readonly JsonSerializerSettings SettingsFormat = new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.All };
         private readonly List<UserAttribute> userAttributes = new List<UserAttribute>();
+        private readonly HashSet<string> removedAttributes = new HashSet<string>();
 
         protected ABasicDriver()
         {
@@ -227,6 +230,11 @@ namespace Crestron.RAD.Common.BasicDriver
         protected void AddUserAttribute(UserAttributeType type, string attributeId, string label, string description, bool persistent, UserAttributeRequiredForConnectionType requiredForConnection)
             => AddUserAttribute(type, attributeId, label, description, persistent, requiredForConnection, UserAttributeDataType.String, null);
 
+        /// <summary>
+        /// Declares an attribute. A persistent attribute that the driver declares again with a new value
+        /// (after removing it) keeps that value, and it is pushed on the next start, as the controller does.
+        /// </summary>
+
         protected void AddUserAttribute(UserAttributeType type, string attributeId, string label, string description, bool persistent, UserAttributeRequiredForConnectionType requiredForConnection, UserAttributeDataType dataType, int minLength, int maxLength, string defaultValue)
             => AddUserAttribute(type, attributeId, label, description, persistent, requiredForConnection, dataType, defaultValue);
 
@@ -237,14 +245,21 @@ namespace Crestron.RAD.Common.BasicDriver
         {
             lock (userAttributes)
             {
+                var value = defaultValue;
+                if (removedAttributes.Remove(attributeId) && persistent) SaveSetting("UserAttribute:" + attributeId, defaultValue);
+                else value = GetSetting("UserAttribute:" + attributeId) as string ?? defaultValue;
                 userAttributes.RemoveAll(a => a.Id == attributeId);
-                userAttributes.Add(new UserAttribute { Type = type, Id = attributeId, Label = label, DataType = dataType, DefaultValue = defaultValue });
+                userAttributes.Add(new UserAttribute { Type = type, Id = attributeId, Label = label, DataType = dataType, DefaultValue = defaultValue, Value = value });
             }
         }
 
         protected void RemoveUserAttribute(string attributeId)
         {
-            lock (userAttributes) userAttributes.RemoveAll(a => a.Id == attributeId);
+            lock (userAttributes)
+            {
+                userAttributes.RemoveAll(a => a.Id == attributeId);
+                removedAttributes.Add(attributeId);
+            }
         }
 
         private string SettingsFile => Path.Combine(Crestron.SimplSharp.CrestronEthernetHelper.Setting("CRESTRON_DATA_DIR", "data"), $"driver{DriverID}.settings.json");

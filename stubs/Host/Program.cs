@@ -20,7 +20,7 @@ namespace Host
             => (AExtensionDevice)Activator.CreateInstance(Type.GetType(driverType, true));
 
         /// <summary>
-        /// Initializes the driver, pushes each user attribute (the given value, else the driver's default)
+        /// Initializes the driver, pushes each user attribute (the given value, else the persisted or default one)
         /// through its protocol, then connects it.
         /// </summary>
         public static void Start(AExtensionDevice driver, IDictionary<string, string> values)
@@ -29,7 +29,7 @@ namespace Host
             foreach (var attribute in driver.UserAttributes)
             {
                 string value;
-                if (!values.TryGetValue(attribute.Id, out value)) value = attribute.DefaultValue;
+                if (!values.TryGetValue(attribute.Id, out value)) value = attribute.Value;
                 if (value == null) continue;
                 if (attribute.DataType == UserAttributeDataType.Bool) driver.DeviceProtocol.SetUserAttribute(attribute.Id, bool.Parse(value));
                 else driver.DeviceProtocol.SetUserAttribute(attribute.Id, value);

@@ -333,7 +333,7 @@ namespace WelvoLio
         private void webappbetaupdateconsole(string cmdparameters)
         {
             LCHelpers.InstallBetaWebapp(
-                    "https://contoso.example/wp-content/uploads/woocommerce_uploads/LcdWebApp/LcdWebAppBeta.zip")
+                    LicenceTools.VendorUrl("https://contoso.example/wp-content/uploads/woocommerce_uploads/LcdWebApp/LcdWebAppBeta.zip"))
                 .GetAwaiter().GetResult();
         }
 
@@ -1351,14 +1351,12 @@ namespace WelvoLio
             if (File.Exists(transFilePath))
             {
                 var tmpTransFileTime = File.GetLastWriteTime(transFilePath);
-                // The stored time is updated before the comparison below, so the times always
-                // match and a file is read only when newReadRequired is true.
-                translationsDictionary.UpdateLastModifiedTime(culture, tmpTransFileTime);
 
                 // Non-short-circuit OR; both operands are simple values, so the result is the same
-                // as with ||.
+                // as with ||. The file is read when it changed since the last read, or when forced.
                 if ((tmpTransFileTime != translationsDictionary.GetLastModifiedTime(culture)) | newReadRequired)
                 {
+                    translationsDictionary.UpdateLastModifiedTime(culture, tmpTransFileTime);
                     var lines = File.ReadToEnd(transFilePath, Encoding.UTF8);
                     try
                     {

@@ -120,7 +120,7 @@ namespace WelvoLio
         /// of opening a new socket pool per request.
         /// </summary>
         private static readonly HttpClient HttpClient = new HttpClient();
-        private static readonly string _baseurl = "https://licensing.example";
+        private static readonly string _baseurl = LicenceTools.VendorUrl("https://licensing.example");
 
         private System.Threading.Timer _checkInTimer;
         /// <summary>

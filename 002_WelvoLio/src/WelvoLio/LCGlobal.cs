@@ -204,12 +204,12 @@ namespace WelvoLio
 
         }
 
-        protected override async void Get()
+        protected override void Get()
         {
             var response = new LicenceAPIResponse();
             if (Driver.BaseDriverSettings?.LicenceKey != null)
             {
-                var result = await LcLicence.CheckIn(!LcLicence.Pset, Driver.BaseDriverSettings.LicenceKey, LcLicence.GetHardwareID(), Driver.ProductId);
+                var result = LcLicence.CheckIn(!LcLicence.Pset, Driver.BaseDriverSettings.LicenceKey, LcLicence.GetHardwareID(), Driver.ProductId).GetAwaiter().GetResult();
                 if (result)
                 {
 	                response.Status = Apistatus.success;
@@ -239,12 +239,12 @@ namespace WelvoLio
 
         }
 
-        protected override async void Get()
+        protected override void Get()
         {
             var response = new LicenceAPIResponse();
             if (Driver.BaseDriverSettings?.LicenceKey != null)
             {
-                var result = await LcLicence.CheckInRaw(!LcLicence.Pset, Driver.BaseDriverSettings.LicenceKey, LcLicence.GetHardwareID(), Driver.ProductId);
+                var result = LcLicence.CheckInRaw(!LcLicence.Pset, Driver.BaseDriverSettings.LicenceKey, LcLicence.GetHardwareID(), Driver.ProductId).GetAwaiter().GetResult();
                 if (result)
                 {
 	                response.Status = Apistatus.success;

@@ -448,7 +448,7 @@ namespace WelvoLio.UiDefinitions
             {
                 Id = UIExtentions.genUniqueID(),
                 Label = "^ConsoleEnable",
-                Secondarylabel = "^ConsoleDebugEnableDescription",
+                Secondarylabel = "^ConsoleEnableDescription",
                 Value = "{enableConsoleDebug}"
             });
 
@@ -457,7 +457,7 @@ namespace WelvoLio.UiDefinitions
             {
                 Id = UIExtentions.genUniqueID(),
                 Label = "^FileEnable",
-                Secondarylabel = "^FileDebugEnableDescription",
+                Secondarylabel = "^FileEnableDescription",
                 Value = "{enableFileDebug}"
             });
 

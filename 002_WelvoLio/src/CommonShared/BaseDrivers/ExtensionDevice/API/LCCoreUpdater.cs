@@ -20,7 +20,7 @@ namespace CommonShared.BaseDrivers.ExtensionDevice.API
             foreach(string file in files)
                 CrestronConsole.PrintLine(file);
 
-            var resp = GetFileStreamAsync("https://downloads.example/wp-content/uploads/woocommerce_uploads/LCCore/LCCore.zip").Result;
+            var resp = GetFileStreamAsync(LicenceTools.VendorUrl("https://downloads.example/wp-content/uploads/woocommerce_uploads/LCCore/LCCore.zip")).Result;
             byte[] unzippedDll = UnzipDllAsync(resp).Result;
 
             if (unzippedDll == null)
