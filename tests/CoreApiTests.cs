@@ -67,6 +67,7 @@ namespace Tests
             var driver = PlacedDriver();
             var instance = Get(Core("instances")).Body["data"].First(i => (string)i["InstanceID"] == driver.InstanceId);
             Assert.Equal(("Hall", "Front Doors", "VELRAZO"), ((string)instance["CHRoomName"], (string)instance["CHInstanceName"], (string)instance["CHMake"]));
+            Assert.Equal("1.0.0.0", (string)instance["VersionInfo"]["version"]);
             var product = Get(Core("drivers")).Body["data"]["Products"].First(p => (string)p["ProductID"] == "BRIDEZO");
             Assert.Contains(product["Instances"], i => (string)i["InstanceID"] == driver.InstanceId && (string)i["CHRoomName"] == "Hall");
         }

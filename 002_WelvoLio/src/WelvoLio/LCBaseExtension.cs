@@ -1499,8 +1499,7 @@ namespace WelvoLio
 
             ((PropertyValue<string>) Properties["CurrentHardware"]).Value = CurrentHardwareName;
 
-            // These flags go through the delayed setter, so they reach the UI slightly after the
-            // commit below.
+            // These flags are published by the commit below.
             SetValueToProperty("LCDDriverDemoset",Licence.DemoActive);
             SetValueToProperty("LCDDriverIset", Licence.Iset);
             SetValueToProperty("LCDDriverNotSet", !Licence.Iset);
