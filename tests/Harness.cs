@@ -77,8 +77,11 @@ namespace Tests
         internal static BRIDEZO Restart(BRIDEZO driver, string panel)
         {
             driver.Dispose();
-            typeof(Crestron.RAD.Common.BasicDriver.ABasicDriver).GetField("lastId", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, driver.DriverID - 1);
-            return Driver(panel);
+            var lastId = typeof(Crestron.RAD.Common.BasicDriver.ABasicDriver).GetField("lastId", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            var last = lastId.GetValue(null);
+            lastId.SetValue(null, driver.DriverID - 1);
+            try { return Driver(panel); }
+            finally { lastId.SetValue(null, last); }
         }
 
         /// <summary>Runs a controller console line and returns what it printed.</summary>

@@ -77,10 +77,10 @@ namespace Tests
             {
                 Assert.Equal(HttpStatusCode.Unauthorized, Post("update-lc-core", false));
                 Assert.Equal(HttpStatusCode.OK, Post("update-lc-core"));
+                WaitFor(() => reboot == "gracefulreboot");
             }
             finally { CrestronConsole.ControlSystemCommandSent -= onCommand; }
             Assert.Equal(File.ReadAllBytes(typeof(LCCore).Assembly.Location), File.ReadAllBytes(installed));
-            Assert.Equal("gracefulreboot", reboot);
 
             File.WriteAllText(installed, "old");
             Harness.Console("LCCoreupdate");

@@ -178,7 +178,8 @@ namespace Crestron.RAD.Common.BasicDriver
     {
         protected ABaseDriverProtocol(ISerialTransport transport, byte id) { }
 
-        public virtual void Initialize(object driverData) { }
+        public virtual void Initialize(object driverData) { DriverData = driverData; }
+        internal object DriverData { get; private set; }
         public virtual void SetUserAttribute(string attributeId, string attributeValue) { }
         public virtual void SetUserAttribute(string attributeId, bool attributeValue) { }
         public virtual void SetUserAttribute(string attributeId, ushort attributeValue) { }

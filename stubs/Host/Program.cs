@@ -23,7 +23,7 @@ namespace Host
         /// Initializes the driver, pushes each user attribute (the given value, else the persisted or default one)
         /// through its protocol, then connects it.
         /// </summary>
-        public static void Start(AExtensionDevice driver, IDictionary<string, string> values)
+        public static void Start(Crestron.RAD.Common.BasicDriver.ABasicDriver driver, IDictionary<string, string> values)
         {
             driver.GetType().GetMethod("Initialize", Type.EmptyTypes).Invoke(driver, null);
             foreach (var attribute in driver.UserAttributes)

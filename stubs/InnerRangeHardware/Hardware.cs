@@ -129,8 +129,10 @@ namespace InnerRangeHardware
 
         private PanelData Read()
         {
-            lastWrite = File.GetLastWriteTimeUtc(file);
-            return JsonConvert.DeserializeObject<PanelData>(File.ReadAllText(file));
+            var time = File.GetLastWriteTimeUtc(file);
+            var data = JsonConvert.DeserializeObject<PanelData>(File.ReadAllText(file));
+            lastWrite = time;
+            return data;
         }
 
         /// <summary>Reports each door whose state was changed in the data file from outside.</summary>

@@ -224,7 +224,7 @@ namespace LC
             _mainpageElements.Add(new UiDefinitions.Button { Id = UiDefinitions.UIExtentions.genUniqueID(), Label = "Loading", Icon = "icSpinner" });
 
             if (showRefreshUI)
-                _mainpageElements.Add(new UiDefinitions.Button { Id = UiDefinitions.UIExtentions.genUniqueID(), Label = "Refresh UI", Icon = "icSpinner", Action = "command:UpdateUiCommandId" });
+                _mainpageElements.Add(new UiDefinitions.Button { Id = UiDefinitions.UIExtentions.genUniqueID(), Label = "Refresh UI", Icon = "icSpinner", Action = "command:updateGui" });
 
             if (showReconnect)
                 _mainpageElements.Add(new UiDefinitions.Button { Id = UiDefinitions.UIExtentions.genUniqueID(), Label = "Attempt Reconnect", Icon = "icAlertDisabled", Action = "command:AttemptReconnect" });
@@ -247,7 +247,7 @@ namespace LC
     {
         public TempLoadingUI()
         {
-            _mainpageElements.Add(new UiDefinitions.Button { Id = UiDefinitions.UIExtentions.genUniqueID(), Label = "Loading", Icon = "icSpinner", Action = "command:UpdateUiCommandId" });
+            _mainpageElements.Add(new UiDefinitions.Button { Id = UiDefinitions.UIExtentions.genUniqueID(), Label = "Loading", Icon = "icSpinner", Action = "command:updateGui" });
             
             // Unlike the base constructor, this passes a second argument of false to LCMainUI.
             UserInterface = new UiDefinitions.LCMainUI(this, false);

@@ -36,7 +36,7 @@ namespace WelvoLio
                     using (StreamReader myStreamReader = new StreamReader(inputStream, System.Text.Encoding.UTF8))
                         responseString = myStreamReader.ReadToEnd();
 
-                    var data = JsonConvert.DeserializeObject<IBasicAuth>(responseString);
+                    var data = JsonConvert.DeserializeObject<BasicAuthResponse>(responseString);
                     (Driver as IBasicAuth).Password = data.Password;
                     (Driver as IBasicAuth).Username = data.Username;
                 }

@@ -91,7 +91,10 @@ namespace WelvoLio
 
         public string DeviceSubtype => "-";
 
-        public List<LCTranslations> AdditionalTranslations { get; set; }
+        /// <summary>
+        /// The driver UI's translations, the same list the language page is built from.
+        /// </summary>
+        public List<LCTranslations> AdditionalTranslations { get => UserInterface._translations; set => UserInterface._translations = value; }
 
         public bool UiRecentlyUpdated => DateTime.UtcNow > UiLastUpdated.AddSeconds(10);
         public DateTime UiLastUpdated { get; set; }
@@ -157,19 +160,17 @@ namespace WelvoLio
                 DoesNotRequireLicence = true;
             }
 
-            AdditionalTranslations = new List<LCTranslations>();
             CreateLogger(productId);
             ProductId = productId;
 
             if (licenceType == LicenceType.SingleInstance)
             {
-                // SingleInstance is static, so it is shared by every instance of every driver type
-                // derived from this class in the process. The first single-instance driver sets it
-                // to "SET"; any later one shows the warning, adds the link attribute and sets
-                // DoNotConnect. Dispose clears it again.
-                if (SingleInstance == "SET")
+                // SingleInstance is static and keyed by product. The first single-instance driver of
+                // a product adds its product; any later one of that product shows the warning, adds
+                // the link attribute and sets DoNotConnect. Dispose removes the product again.
+                if (SingleInstance.Contains(productId))
                 {
-                    CrestronConsole.PrintLine("Single Instance  {0}", SingleInstance);
+                    CrestronConsole.PrintLine("Single Instance  {0}", productId);
                     AddUserAttribute(UserAttributeType.Warning, "Warn", "Single Instance Warning",
                         "This Driver does not support usage of more that one Instance per system. If you have already Loaded previously then this Driver will not appear on your system and we recommend that you remove this driver now by pressing Cancel.",
                         true, UserAttributeRequiredForConnectionType.Always);
@@ -183,7 +184,7 @@ namespace WelvoLio
                 }
 
                 // Set after the check, so the first instance is never blocked by its own marker.
-                SingleInstance = "SET";
+                SingleInstance.Add(productId);
             }
 
             IsPlatformChild = isPlatformChild;
@@ -276,7 +277,7 @@ namespace WelvoLio
 
         #region Driver Debug
 
-        public static string SingleInstance { get; set; }
+        public static HashSet<string> SingleInstance { get; } = new HashSet<string>();
 
         /// <summary>
         /// Reads the private static "controller" field of LCCore and its private "cwsServer" field
@@ -1563,7 +1564,7 @@ namespace WelvoLio
             Licence?.Dispose();
             // Releases the static single-instance marker so a replacement driver in the same
             // process can load without being blocked.
-            SingleInstance = string.Empty;
+            SingleInstance.Remove(ProductId);
             base.Dispose();
         }
 

@@ -471,10 +471,9 @@ namespace WelvoLio
 
             try
             {
-                // The domain is built from the driverLicenceKey argument, not the resolved
-                // DriverLicenceKey, so an empty argument yields a domain with an empty key
-                // segment.
-                var data = LicenceTools.licencereq("activate", featureLicenceKey, this.FeatureSKU, this.GetFeatureDomain(driverLicenceKey)).Result;
+                // The domain is built from the resolved DriverLicenceKey, the same key that reload,
+                // relink and the offline check use.
+                var data = LicenceTools.licencereq("activate", featureLicenceKey, this.FeatureSKU, this.GetFeatureDomain(this.DriverLicenceKey)).Result;
 
                 if (data.status == "success")
                 {

@@ -33,7 +33,8 @@ namespace WelvoLio
 		public string Username;
 		public string Password;
 		public string Ipaddress;
-		public string LicenceKey;
+		// "-" is the licence key attribute's "no key" value, also when the attribute is never pushed.
+		public string LicenceKey = "-";
 		public bool _enablefeedback;
 
 

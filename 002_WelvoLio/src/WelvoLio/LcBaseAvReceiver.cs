@@ -25,7 +25,7 @@ namespace WelvoLio
     /// One of the Initialize overloads must run before Connect, because Connect reads LicenceKey
     /// from the LcAudioVideoProtocol that Initialize sets up.
     /// </summary>
-    public abstract class LcBaseAvReceiver : ABasicAVReceiver,IWelvoLio
+    public abstract class LcBaseAvReceiver : ABasicAVReceiver,IWelvoLio,IHomeTile
     {
         private string _instanceId = string.Empty;
         
@@ -151,7 +151,7 @@ namespace WelvoLio
             {
                 if (ConnectionTransport == null) ConnectionTransport = new LCBaseTransport();
                 DeviceProtocol = new LcAudioVideoProtocol(ConnectionTransport, 1);
-                DeviceProtocol.Initialize(DeviceProtocol);
+                DeviceProtocol.Initialize(DriverData);
             }
 
             // A subclass that sets DeviceProtocol in Init must use an LcAudioVideoProtocol,
@@ -175,7 +175,7 @@ namespace WelvoLio
             {
                 if (ConnectionTransport == null) ConnectionTransport = new TcpTransport();
                 DeviceProtocol = new LcAudioVideoProtocol(ConnectionTransport, 1);
-                DeviceProtocol.Initialize(DeviceProtocol);
+                DeviceProtocol.Initialize(DriverData);
             }
             _baseProtocol = DeviceProtocol as LcAudioVideoProtocol;
             _baseProtocol.UserAttributeValueChanged += BaseProtocolOnUserAttributeValueChanged;
@@ -298,6 +298,12 @@ namespace WelvoLio
             this.AddCommonUserAttributesCustom(Licence);
         }
 
+        public void SetHometile(bool? boolTileSet)
+        {
+            BaseDriverSettings.HomeTileEnable = boolTileSet.Value;
+            saveDriverSettings(BaseDriverSettings);
+        }
+
         private void SetHardwareDebug(bool hardwareDebug)
         {
             OnHardwareDebugUpdated(hardwareDebug);
@@ -328,8 +334,7 @@ namespace WelvoLio
 
         protected override void Post()
         {
-            // Any POST path without "hide", including the show route, enables the tile. Driver
-            // must implement IHomeTile, or the cast throws.
+            // Any POST path without "hide", including the show route, enables the tile.
             if(Request.Path.Contains("hide")) ((IHomeTile) Driver).SetHometile(false);
             else ((IHomeTile)Driver).SetHometile(true);
             ResponseHometileState();
