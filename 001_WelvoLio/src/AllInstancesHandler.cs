@@ -1,5 +1,3 @@
-using Crestron.SimplSharp;
-using Crestron.SimplSharp.WebScripting;
 using WelvoLio.Auth;
 using Newtonsoft.Json;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Crestron.SimplSharp;
 using Crestron.SimplSharp.CrestronIO;
 using WelvoLio.Auth;
 using Newtonsoft.Json;

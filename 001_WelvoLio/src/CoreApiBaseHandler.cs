@@ -1,6 +1,3 @@
-using Crestron.SimplSharp;                          				// For Basic SIMPL# Classes
-using Crestron.SimplSharp.CrestronIO;
-using Crestron.SimplSharp.WebScripting;
 using Newtonsoft.Json;
 using System.IO.Compression;
 using WelvoLio.Auth;

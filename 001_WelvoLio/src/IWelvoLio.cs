@@ -1,6 +1,4 @@
-using Crestron;
 using Crestron.RAD.Common.Enums;
-using Crestron.SimplSharp.Reflection;
 using Newtonsoft.Json;
 
 

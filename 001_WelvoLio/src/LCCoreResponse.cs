@@ -1,4 +1,3 @@
-using Crestron.SimplSharp;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Linq;

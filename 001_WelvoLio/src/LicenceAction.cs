@@ -1,4 +1,3 @@
-using Crestron.SimplSharp;
 
 namespace WelvoLio
 {

@@ -1,4 +1,3 @@
-using Crestron.SimplSharp;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using Crestron.SimplSharp.WebScripting;
 using WelvoLio.Auth;
 using Newtonsoft.Json;
 using System;

@@ -1,6 +1,4 @@
-using Crestron.SimplSharp;
 using Crestron.SimplSharp.Reflection;
-using Crestron.SimplSharp.WebScripting;
 using WelvoLio.Auth;
 using Newtonsoft.Json;
 

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using System.Linq;
 
-using Crestron.SimplSharp;
 using Newtonsoft.Json.Converters;
 
 namespace WelvoLio.API

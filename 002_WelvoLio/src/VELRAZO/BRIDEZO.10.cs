@@ -1,10 +1,6 @@
 using System;
-using Crestron.RAD.Common.BasicDriver;
-using Crestron.RAD.Common.Enums;
 using Crestron.RAD.Common.Interfaces;
-using Crestron.RAD.Common.Transports;
 using Crestron.RAD.Common.Attributes.Programming;
-using Crestron.RAD.Common.ExtensionMethods;
 using WelvoLio;
 using static LC.Debugger.LCDebugger;
 

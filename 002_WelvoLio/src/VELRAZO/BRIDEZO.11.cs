@@ -11,9 +11,7 @@ namespace VELRAZO
 {
     using Crestron.RAD.Common.Interfaces;
     using System;
-    using Crestron.RAD.Common;
     using Crestron.RAD.Common.Attributes.Programming;
-    using Crestron.RAD.Common.BasicDriver;
     using WelvoLio;
     using Newtonsoft.Json;
     using System.Net.Http;

@@ -1,11 +1,6 @@
 using System;
-using Crestron.SimplSharp;
-using Crestron.RAD.Common.BasicDriver;
-using Crestron.RAD.Common.Transports;
 using Crestron.RAD.Common.Interfaces;
 using Crestron.RAD.Common.Attributes.Programming;
-using Crestron.RAD.Common.Enums;
-using Crestron.RAD.Common.ExtensionMethods;
 using Newtonsoft.Json;
 using System.Reflection.Emit;
 

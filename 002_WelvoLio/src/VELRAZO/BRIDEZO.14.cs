@@ -1,8 +1,6 @@
 using System;
 using Crestron.RAD.Common.Attributes.Programming;
-using Crestron.RAD.Common.Enums;
 using Crestron.RAD.Common.Interfaces;
-using Crestron.RAD.Common;
 using WelvoLio;
 
 namespace VELRAZO

@@ -5,12 +5,7 @@ namespace VELRAZO
     using System.Timers;
 
     using Crestron.RAD.Common.Attributes.Programming;
-    using Crestron.RAD.Common.BasicDriver;
-    using Crestron.RAD.Common.Transports;
-    using Crestron.RAD.Common.Enums;
-    using Crestron.RAD.Common.ExtensionMethods;
     using Crestron.RAD.Common.Interfaces;
-    using Crestron.RAD.DeviceTypes.Gateway;
 
     using InnerRangeHardware;
     using InnerRangeHardware.Entity;

@@ -1,12 +1,8 @@
-using Crestron.RAD.Common.Transports;
-using Crestron.RAD.Common.Enums;
 using System;
 using WelvoLio;
 using Newtonsoft.Json;
 using System.Linq;
 using Crestron.RAD.Common.Attributes.Programming;
-using Crestron.SimplSharp;
-using Crestron.SimplSharp.CrestronIO;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using InnerRangeHardware;

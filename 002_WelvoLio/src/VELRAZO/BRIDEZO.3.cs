@@ -6,8 +6,6 @@ using Crestron.RAD.Common.Transports;
 using Crestron.RAD.Common.Interfaces;
 
 using Crestron.RAD.Common.Attributes.Programming;
-using Crestron.RAD.Common.ExtensionMethods;
-using Crestron.SimplSharp.CrestronIO;
 using Newtonsoft.Json;
 using WelvoLio;
 

@@ -1,15 +1,12 @@
 using Crestron.RAD.Common.Interfaces;
 using System;
 
-using Crestron.RAD.Common.BasicDriver;
 
-using Crestron.RAD.Common.Interfaces;
 using System.Reflection;
 
 using Crestron.RAD.Common.Transports;
 using Crestron.RAD.Common.Enums;
 using WelvoLio;
-using Crestron.RAD.Common;
 using Crestron.RAD.Common.Attributes.Programming;
 
 namespace VELRAZO

@@ -9,9 +9,7 @@ using LC.Debugger;
 namespace VELRAZO
 {
     using System;
-    using Crestron.RAD.Common.Enums;
     using Crestron.RAD.Common.Interfaces;
-    using Crestron.RAD.Common.Transports;
     using Crestron.RAD.Common.Attributes.Programming;
     using WelvoLio;
     using System.Security.Policy;

@@ -1,10 +1,8 @@
 using System;
 using WelvoLio;
-using Crestron.RAD.Common.Enums;
 using Newtonsoft.Json.Linq;
 using Crestron.RAD.Common.Interfaces;
 using Crestron.RAD.Common.Attributes.Programming;
-using Crestron.RAD.Common.BasicDriver;
 using System.Net.Security;
 using System.Web;
 using Newtonsoft.Json;

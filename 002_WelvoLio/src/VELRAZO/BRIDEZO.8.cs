@@ -1,7 +1,4 @@
 using WelvoLio;
-using Crestron.RAD.Common.Enums;
-using Crestron.RAD.Common.Interfaces;
-using Crestron.RAD.Common.BasicDriver;
 using Crestron.RAD.Common.Attributes.Programming;
 using System;
 using System.Net.Http;

@@ -1,9 +1,3 @@
-using Crestron.RAD.Common.Enums;
-using Crestron.RAD.Common.BasicDriver;
-using Crestron.RAD.Common.Transports;
-using Crestron.SimplSharp;
-using Crestron.SimplSharp.Reflection;
-using Crestron.SimplSharp.WebScripting;
 using Crestron.SimplSharp.CrestronIO;
 using System;
 using System.Linq;

@@ -7,8 +7,6 @@
  * and each constructed handler adds its route to a static list shared by all handlers.
  */
 using Crestron.SimplSharp;
-using Crestron.SimplSharp.CrestronIO;
-using Crestron.SimplSharp.Reflection;
 using Crestron.SimplSharp.WebScripting;
 using WelvoLio.Auth;
 using System;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Crestron.RAD.Common.Interfaces.ExtensionDevice;
-using Crestron.RAD.DeviceTypes.ExtensionDevice;
 using WelvoLio;
 using WelvoLio.UiDefinitions;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using Newtonsoft.Json;
-using Crestron.SimplSharp;
 using Crestron.SimplSharp.CrestronIO;
 
 namespace WelvoLio

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Crestron.SimplSharp;
 using LC;
 using Newtonsoft.Json;
 

@@ -1,4 +1,3 @@
-using Crestron.SimplSharp;                          			// For Basic SIMPL# Classes
 using Newtonsoft.Json;
 
 using Crestron.RAD.Common.BasicDriver;

@@ -1,6 +1,4 @@
 using Newtonsoft.Json;
-using Crestron.SimplSharp;
-using Crestron.SimplSharp.CrestronIO;
 
 namespace WelvoLio
 {

@@ -1,6 +1,4 @@
-using Crestron.SimplSharp;
 
-using Crestron.RAD.Common.BasicDriver;
 
 
 

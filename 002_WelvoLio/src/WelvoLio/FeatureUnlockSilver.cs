@@ -6,8 +6,6 @@
  */
 using System;
 using System.Text;
-using Crestron.RAD.Common.Interfaces.ExtensionDevice;
-using Crestron.SimplSharp;
 using Crestron.SimplSharp.CrestronIO;
 using Newtonsoft.Json;
 

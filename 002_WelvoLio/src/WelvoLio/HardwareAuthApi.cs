@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using Newtonsoft.Json;
-using Crestron.SimplSharp;
-using Crestron.SimplSharp.CrestronIO;
 
 namespace WelvoLio
 {

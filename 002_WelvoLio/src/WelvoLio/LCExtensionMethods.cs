@@ -1,11 +1,7 @@
 using Crestron.SimplSharp;
-using Crestron.RAD.Common.BasicDriver;
-using Crestron.SimplSharp.Reflection;
 using Newtonsoft.Json;
 
-using Crestron.RAD.Common.Enums;
 using Crestron.RAD.Common.ExtensionMethods;
-using Crestron.RAD.Common.Interfaces;
 
 using System;
 

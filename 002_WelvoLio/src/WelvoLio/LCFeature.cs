@@ -14,8 +14,6 @@ using System.Net.Http;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Web;
-using Crestron.RAD.DeviceTypes.ExtensionDevice;
-using Crestron.RAD.Common.ExtensionMethods;
 
 namespace WelvoLio
 {

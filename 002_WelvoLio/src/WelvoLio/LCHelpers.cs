@@ -1,12 +1,10 @@
 using System;
 using Crestron.SimplSharp;
-using Crestron.RAD.Common.BasicDriver;
 using System.Diagnostics;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.IO;
 using System.IO.Compression;
-using Crestron.SimplSharp.Reflection;
 using System.Collections.Concurrent;
 
 using System.Collections.Generic;

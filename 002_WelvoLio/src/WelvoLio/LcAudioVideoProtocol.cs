@@ -1,17 +1,10 @@
 #region DLR - SIMPL# class directives
-using Crestron.SimplSharp;															// For Basic SIMPL# Classes
 using System.Collections.Concurrent;										// For ConcurrentDictionary
 using System.Linq;
 
 using Crestron.RAD.Common.Transports;
-using Crestron.RAD.Common.Interfaces;									// For ICrestronControl
-using Crestron.RAD.Common.BasicDriver;
-using Crestron.RAD.Common.Attributes.Programming; 	// For [Category] attribute
 using Crestron.RAD.DeviceTypes.AudioVideoSwitcher;
-using Crestron.RAD.Common.ExtensionMethods;
 
-using Crestron.SimplSharp.CrestronIO;									// For File
-using Crestron.SimplSharp.Reflection;
 using Newtonsoft.Json;
 using System;
 

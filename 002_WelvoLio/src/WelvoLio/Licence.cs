@@ -1,6 +1,5 @@
 using Crestron.SimplSharp;
 using Crestron.RAD.Common.Enums;
-using Crestron.RAD.Common.BasicDriver;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,8 +5,6 @@
  */
 using System;
 using System.Collections.Generic;
-using Crestron.RAD.Common.Interfaces.ExtensionDevice;
-using Crestron.SimplSharp;
 
 namespace WelvoLio
 {

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using WelvoLio;
 using Newtonsoft.Json;
 using Crestron.SimplSharp;      // For Basic SIMPL# Classes
-using Crestron.SimplSharp.Reflection;
 
 namespace CommonShared.BaseDrivers.ExtensionDevice.API
 {
