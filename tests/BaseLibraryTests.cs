@@ -95,7 +95,9 @@ namespace Tests
             var driver = Started(new AuthorDriver());
             var features = CoreApiTests.Get(Api(driver.DriverID, "config/features")).Body["data"];
             Assert.Equal("Feature One", (string)features["SKU1"]["Name"]);
-            Assert.Equal("fail", (string)Send(HttpMethod.Post, Api(driver.DriverID, "config/feature/unlock/SKU1"), "{\"licencekey\":\"K\"}")["status"]);
+            foreach (var route in new[] { "config/feature/unlock/SKU1", "config/features/unlock/silver", "config/feature/lock/SKU1", "config/feature/unlink/SUB1" })
+                Assert.Equal("fail", (string)Send(HttpMethod.Post, Api(driver.DriverID, route), "{\"licencekey\":\"K\"}")["status"]);
+            Assert.False(driver.Features.TryUnlockSilver("SILVER-KEY", driver.Licence.LicenceKey).Success);
 
             var feature = driver.Features.Features["SKU1"];
             var result = feature.TryUnlock("A".PadRight(LCFeature.LicenceKeyLength, 'A'), "");
