@@ -150,7 +150,7 @@ namespace Tests
         }
 
         [Fact]
-        public void EditingTheDevicesFileMovesTheInstance()
+        public void EditingTheConfigFilesMovesAndRenames()
         {
             var driver = PlacedDriver();
             bool Shows(string room, string name)
@@ -161,6 +161,9 @@ namespace Tests
             WriteDevices(driver.DriverID, 8, "Side Doors");
             WaitFor(() => Shows("Garage", "Side Doors"), 60);
             WriteDevices(driver.DriverID, 7, "Front Doors");
+            File.WriteAllText(Path.Combine(ConfigFolder, "locations.json"), Samples.LocationsJson.Replace("Hall", "Entrance"));
+            WaitFor(() => Shows("Entrance", "Front Doors"), 60);
+            File.WriteAllText(Path.Combine(ConfigFolder, "locations.json"), Samples.LocationsJson);
             WaitFor(() => Shows("Hall", "Front Doors"), 60);
         }
     }
