@@ -38,7 +38,7 @@ namespace Tests
             var driver = Driver(Panel(), licenceKey: "ABCDE-FGHIJ-KLMNO");
             Assert.Equal("ABCDE-FGHIJ-KLMNO", driver.BaseDriverSettings.LicenceKey);
             Assert.True(driver.Licence.DemoActive);
-            Assert.NotEqual(LicenceTools.Hash(driver.Licence.GetHardwareID(), 1), driver.BaseDriverSettings.Hash);
+            Assert.True(string.IsNullOrEmpty(driver.BaseDriverSettings.Hash));
         }
 
         [Fact]
