@@ -20,19 +20,12 @@ namespace Tests
     /// <summary>Base-library parts that the door driver doesn't use, through a driver author's callers.</summary>
     public class BaseLibraryTests
     {
-        private static readonly HttpClient Http = new HttpClient();
-
         private static T Started<T>(T driver) where T : Crestron.RAD.DeviceTypes.ExtensionDevice.AExtensionDevice
         {
             ControllerHost.Start(driver, new Dictionary<string, string>());
             WaitFor(() => ((LcBaseExtension)(object)driver).Licence.DemoActive);
             return driver;
         }
-
-        private static string Api(int driverId, string route) => $"http://127.0.0.1:{WebPort}/cws/LC{driverId}/{route}";
-
-        private static JObject Send(HttpMethod method, string url, string body = "")
-            => JObject.Parse(Http.SendAsync(new HttpRequestMessage(method, url) { Content = new StringContent(body, Encoding.UTF8, "application/json") }).Result.Content.ReadAsStringAsync().Result);
 
         [Fact]
         public void AnAvReceiverDriverGetsItsLicenceConsoleAndHomeTileRoutes()
@@ -42,10 +35,10 @@ namespace Tests
             Assert.Same(receiver.DriverData, receiver.DeviceProtocol.DriverData);
             WaitFor(() => receiver.Licence.DemoActive);
             Assert.Contains("Current Licence Key : -", Harness.Console($"LC{receiver.DriverID} GET_KEY"));
-            Assert.True((bool)CoreApiTests.Get(Api(receiver.DriverID, "licence/summary")).Body["data"]["DemoActive"]);
-            Assert.False((bool)CoreApiTests.Get(Api(receiver.DriverID, "config/hometile")).Body["data"]["hometileenabled"]);
-            Assert.True((bool)Send(HttpMethod.Post, Api(receiver.DriverID, "config/hometile/show"))["data"]["hometileenabled"]);
-            Assert.False((bool)Send(HttpMethod.Post, Api(receiver.DriverID, "config/hometile/hide"))["data"]["hometileenabled"]);
+            Assert.True((bool)Get(Api(receiver.DriverID, "licence/summary")).Body["data"]["DemoActive"]);
+            Assert.False((bool)Get(Api(receiver.DriverID, "config/hometile")).Body["data"]["hometileenabled"]);
+            Assert.True((bool)Send(HttpMethod.Post, Api(receiver.DriverID, "config/hometile/show")).Body["data"]["hometileenabled"]);
+            Assert.False((bool)Send(HttpMethod.Post, Api(receiver.DriverID, "config/hometile/hide")).Body["data"]["hometileenabled"]);
         }
 
         [Fact]
@@ -70,14 +63,14 @@ namespace Tests
         public void HardwareAuthRoutesReadAndChangeTheDriversCredentials()
         {
             var basic = Started(new AuthorDriver());
-            Assert.Equal("panel-user", (string)CoreApiTests.Get(Api(basic.DriverID, "HardwareAuth")).Body["data"]["Username"]);
+            Assert.Equal("panel-user", (string)Get(Api(basic.DriverID, "HardwareAuth")).Body["data"]["Username"]);
             Send(HttpMethod.Patch, Api(basic.DriverID, "HardwareAuth"), "{\"Password\":\"patched\"}");
             Assert.Equal(("panel-user", "patched"), (basic.Username, basic.Password));
-            Http.PostAsync(Api(basic.DriverID, "HardwareAuth/Basic"), new StringContent("{\"Username\":\"other\",\"Password\":\"posted\"}")).Wait();
+            Send(HttpMethod.Post, Api(basic.DriverID, "HardwareAuth/Basic"), "{\"Username\":\"other\",\"Password\":\"posted\"}");
             Assert.Equal(("other", "posted"), (basic.Username, basic.Password));
 
             var open = Started(new OpenAuthDriver());
-            Assert.Equal("client", (string)CoreApiTests.Get(Api(open.DriverID, "HardwareAuth")).Body["data"]["ClientId"]);
+            Assert.Equal("client", (string)Get(Api(open.DriverID, "HardwareAuth")).Body["data"]["ClientId"]);
             Send(HttpMethod.Patch, Api(open.DriverID, "HardwareAuth/Disconnect"));
             Assert.Equal(string.Empty, open.Code);
         }
@@ -86,17 +79,17 @@ namespace Tests
         public void ADriverThatSetsItsFunctionApiGetsTheFunctionRoute()
         {
             var driver = Started(new AuthorDriver());
-            Assert.Equal("success", (string)CoreApiTests.Get(Api(driver.DriverID, "function")).Body["status"]);
+            Assert.Equal("success", (string)Get(Api(driver.DriverID, "function")).Body["status"]);
         }
 
         [Fact]
         public void FeaturesAreListedRefusedLockedUnlinkedAndRelinked()
         {
             var driver = Started(new AuthorDriver());
-            var features = CoreApiTests.Get(Api(driver.DriverID, "config/features")).Body["data"];
+            var features = Get(Api(driver.DriverID, "config/features")).Body["data"];
             Assert.Equal("Feature One", (string)features["SKU1"]["Name"]);
             foreach (var route in new[] { "config/feature/unlock/SKU1", "config/features/unlock/silver", "config/feature/lock/SKU1", "config/feature/unlink/SUB1" })
-                Assert.Equal("fail", (string)Send(HttpMethod.Post, Api(driver.DriverID, route), "{\"licencekey\":\"K\"}")["status"]);
+                Assert.Equal("fail", (string)Send(HttpMethod.Post, Api(driver.DriverID, route), "{\"licencekey\":\"K\"}").Body["status"]);
             Assert.False(driver.Features.TryUnlockSilver("SILVER-KEY", driver.Licence.LicenceKey).Success);
 
             var feature = driver.Features.Features["SKU1"];
@@ -173,10 +166,10 @@ namespace Tests
         public void ASettingsHandlerServesAndChecksItsSettings()
         {
             var driver = Started(new AuthorDriver());
-            Assert.Equal("first", (string)CoreApiTests.Get(Api(driver.DriverID, "config/settings")).Body["data"]["Name"]);
-            Assert.Equal("Config Updated", (string)Send(HttpMethod.Post, Api(driver.DriverID, "config/settings"), "{\"Name\":\"second\"}")["data"]);
+            Assert.Equal("first", (string)Get(Api(driver.DriverID, "config/settings")).Body["data"]["Name"]);
+            Assert.Equal("Config Updated", (string)Send(HttpMethod.Post, Api(driver.DriverID, "config/settings"), "{\"Name\":\"second\"}").Body["data"]);
             Assert.Equal("second", driver.Saved.Name);
-            Assert.Equal("Error in Config Format : Name missing", (string)Send(HttpMethod.Post, Api(driver.DriverID, "config/settings"), "{\"Name\":\"\"}")["data"]);
+            Assert.Equal("Error in Config Format : Name missing", (string)Send(HttpMethod.Post, Api(driver.DriverID, "config/settings"), "{\"Name\":\"\"}").Body["data"]);
         }
 
         [Fact]

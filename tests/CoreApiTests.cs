@@ -17,23 +17,6 @@ namespace Tests
     {
         private const string ConfigFolder = "/user/Data/CrestronHome";
         private const string ImportFolder = "/user/ThirdPartyDrivers/Import";
-        private static readonly HttpClient Http = new HttpClient();
-
-        internal static string Core(string route) => $"http://127.0.0.1:{WebPort}/cws/LCDCore/{route}";
-
-        internal static (HttpStatusCode Status, JObject Body) Get(string url)
-        {
-            var response = Http.GetAsync(url).Result;
-            var text = response.Content.ReadAsStringAsync().Result;
-            return (response.StatusCode, text.StartsWith("{") ? JObject.Parse(text) : null);
-        }
-
-        internal static string Login(string password)
-        {
-            var body = new StringContent($"{{\"Username\":\"advanceduser\",\"Password\":\"{password}\"}}", Encoding.UTF8, "application/json");
-            return (string)JObject.Parse(Http.PostAsync(Core("auth/login"), body).Result.Content.ReadAsStringAsync().Result)["data"]["token"];
-        }
-
         private static HttpResponseMessage Upload(string url, string header, string token, string content)
         {
             var form = new StringContent($"--XyZ\r\nContent-Disposition: form-data; name=\"file\"; filename=\"driver.pkg\"\r\nContent-Type: application/octet-stream\r\n\r\n{content}\r\n--XyZ--\r\n");

@@ -47,33 +47,22 @@ namespace Tests
         public void APanelChangeRaisesTheEventOfThatDoor()
         {
             var panel = Panel();
-            var driver = Driver(panel);
-            var raised = new List<string>();
-            ControllerHost.OnEvents(driver, label => { lock (raised) raised.Add(label); });
-
-            SetDoorState(panel, 1, "Unlocked, Closed");
-            WaitFor(() => raised.Contains("Door 1 Unlocked"));
-            SetDoorState(panel, 2, "Unlocked, Closed");
-            WaitFor(() => raised.Contains("Door 2 Unlocked"));
-            SetDoorState(panel, 1, "Unlocked, Open, DoorHeldOpen");
-            WaitFor(() => raised.Contains("Door 1 Held Open"));
-            Assert.Contains("Door 1 Opened", raised);
-            Assert.DoesNotContain("Door 1 Forced", raised);
-            Assert.Equal("^heldOpen", Value(driver, "doorForcedHeldOpenStatusText1"));
-        }
-
-        [Fact]
-        public void DoorTenUnlockedIsRaised()
-        {
-            var panel = Panel();
             var json = JObject.Parse(System.IO.File.ReadAllText(panel));
             json["Doors"][1]["ReportingID"] = 10;
             System.IO.File.WriteAllText(panel, json.ToString());
             var driver = Driver(panel);
             var raised = new List<string>();
             ControllerHost.OnEvents(driver, label => { lock (raised) raised.Add(label); });
+
+            SetDoorState(panel, 1, "Unlocked, Closed");
+            WaitFor(() => raised.Contains("Door 1 Unlocked"));
             SetDoorState(panel, 10, "Unlocked, Closed");
             WaitFor(() => raised.Contains("Door 10 Unlocked"));
+            SetDoorState(panel, 1, "Unlocked, Open, DoorHeldOpen");
+            WaitFor(() => raised.Contains("Door 1 Held Open"));
+            Assert.Contains("Door 1 Opened", raised);
+            Assert.DoesNotContain("Door 1 Forced", raised);
+            Assert.Equal("^heldOpen", Value(driver, "doorForcedHeldOpenStatusText1"));
         }
 
         [Fact]

@@ -197,19 +197,16 @@ namespace Tests
         public void TheDriverApiAnswersConfigAndLicenceRoutes()
         {
             var driver = Driver(Panel());
-            string Api(string route) => $"http://127.0.0.1:{WebPort}/cws/LC{driver.DriverID}/{route}";
-            Assert.Equal("success", (string)CoreApiTests.Get(Api("config")).Body["status"]);
-            Assert.Contains(CoreApiTests.Get(Api("licence")).Body["data"], r => (string)r["Path"] == "licence/key");
-            Assert.True((bool)CoreApiTests.Get(Api("licence/summary")).Body["data"]["DemoActive"]);
-            Assert.Equal(driver.Licence.GetHardwareID(), (string)CoreApiTests.Get(Api("licence/hardwareid")).Body["data"]["macaddress"]);
-            Assert.Equal("-", (string)CoreApiTests.Get(Api("licence/key")).Body["data"]["licencekey"]);
+            string Route(string route) => Api(driver.DriverID, route);
+            Assert.Equal("success", (string)Get(Route("config")).Body["status"]);
+            Assert.Contains(Get(Route("licence")).Body["data"], r => (string)r["Path"] == "licence/key");
+            Assert.True((bool)Get(Route("licence/summary")).Body["data"]["DemoActive"]);
+            Assert.Equal(driver.Licence.GetHardwareID(), (string)Get(Route("licence/hardwareid")).Body["data"]["macaddress"]);
+            Assert.Equal("-", (string)Get(Route("licence/key")).Body["data"]["licencekey"]);
 
-            var http = new HttpClient();
-            var body = new StringContent("{\"licencekey\":\"KEY-FROM-THE-API\"}", Encoding.UTF8, "application/json");
-            Assert.Equal(HttpStatusCode.Unauthorized, http.PostAsync(Api("licence/key"), body).Result.StatusCode);
-            var request = new HttpRequestMessage(HttpMethod.Post, Api("licence/key")) { Content = new StringContent("{\"licencekey\":\"KEY-FROM-THE-API\"}", Encoding.UTF8, "application/json") };
-            request.Headers.Add("X-LC-Authorization", CoreApiTests.Login(AdvancedPassword));
-            Assert.Equal("KEY-FROM-THE-API", (string)JObject.Parse(http.SendAsync(request).Result.Content.ReadAsStringAsync().Result)["data"]["licencekey"]);
+            const string key = "{\"licencekey\":\"KEY-FROM-THE-API\"}";
+            Assert.Equal(HttpStatusCode.Unauthorized, Send(HttpMethod.Post, Route("licence/key"), key).Status);
+            Assert.Equal("KEY-FROM-THE-API", (string)Send(HttpMethod.Post, Route("licence/key"), key, Login(AdvancedPassword)).Body["data"]["licencekey"]);
             Assert.Equal("KEY-FROM-THE-API", driver.BaseDriverSettings.LicenceKey);
         }
     }

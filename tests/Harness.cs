@@ -3,11 +3,14 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
+using System.Text;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using Crestron.RAD.DeviceTypes.ExtensionDevice;
 using Host;
+using Newtonsoft.Json.Linq;
 using VELRAZO;
 using Xunit;
 
@@ -94,6 +97,28 @@ namespace Tests
             finally { System.Console.SetOut(stdout); }
             return output.ToString();
         }
+
+        internal static readonly HttpClient Http = new HttpClient();
+
+        internal static string Core(string route) => $"http://127.0.0.1:{WebPort}/cws/LCDCore/{route}";
+
+        internal static string Api(int driverId, string route) => $"http://127.0.0.1:{WebPort}/cws/LC{driverId}/{route}";
+
+        /// <summary>Sends a request, with the token in X-LC-Authorization when given; a JSON object answer is parsed.</summary>
+        internal static (HttpStatusCode Status, JObject Body) Send(HttpMethod method, string url, string body = null, string token = null)
+        {
+            var request = new HttpRequestMessage(method, url);
+            if (body != null) request.Content = new StringContent(body, Encoding.UTF8, "application/json");
+            if (token != null) request.Headers.Add("X-LC-Authorization", token);
+            var response = Http.SendAsync(request).Result;
+            var text = response.Content.ReadAsStringAsync().Result;
+            return (response.StatusCode, text.StartsWith("{") ? JObject.Parse(text) : null);
+        }
+
+        internal static (HttpStatusCode Status, JObject Body) Get(string url) => Send(HttpMethod.Get, url);
+
+        internal static string Login(string password)
+            => (string)Send(HttpMethod.Post, Core("auth/login"), $"{{\"Username\":\"advanceduser\",\"Password\":\"{password}\"}}").Body["data"]["token"];
 
         internal static object Value(AExtensionDevice driver, string key) => driver.CommittedValues.TryGetValue(key, out var v) ? v : null;
 

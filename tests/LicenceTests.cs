@@ -13,11 +13,6 @@ namespace Tests
     /// <summary>Licensing against the licence-server stand-in, which refuses every request.</summary>
     public class LicenceTests
     {
-        private static readonly HttpClient Http = new HttpClient();
-
-        private static JObject Post(VELRAZO.BRIDEZO driver, string route)
-            => JObject.Parse(Http.PostAsync($"http://127.0.0.1:{WebPort}/cws/LC{driver.DriverID}/{route}", new StringContent("")).Result.Content.ReadAsStringAsync().Result);
-
         [Fact]
         public void WithNoKeyTheDemoRunsAndTheLicencePropertiesShowIt()
         {
@@ -74,11 +69,11 @@ namespace Tests
         public void TheLicenceApiAnswersEachRequestWithTheRefusal()
         {
             var driver = Driver(Panel(), licenceKey: "ABCDE-FGHIJ-KLMNO");
-            Assert.Contains("Licence Activation Fail", (string)Post(driver, "licence/activate")["data"]["data"]);
-            Assert.Contains("Deactivated Locally", (string)Post(driver, "licence/deactivate")["data"]["data"]);
-            var checkin = CoreApiTests.Get($"http://127.0.0.1:{WebPort}/cws/LC{driver.DriverID}/licence/checkin").Body;
+            Assert.Contains("Licence Activation Fail", (string)Send(HttpMethod.Post, Api(driver.DriverID, "licence/activate"), "").Body["data"]["data"]);
+            Assert.Contains("Deactivated Locally", (string)Send(HttpMethod.Post, Api(driver.DriverID, "licence/deactivate"), "").Body["data"]["data"]);
+            var checkin = Get(Api(driver.DriverID, "licence/checkin")).Body;
             Assert.Equal("fail", (string)checkin["data"]["status"]);
-            var raw = CoreApiTests.Get($"http://127.0.0.1:{WebPort}/cws/LC{driver.DriverID}/licence/checkinraw").Body;
+            var raw = Get(Api(driver.DriverID, "licence/checkinraw")).Body;
             Assert.Equal("Licence Not Valid Try Activation for more info", (string)raw["data"]["data"]);
         }
 

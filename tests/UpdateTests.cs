@@ -15,14 +15,8 @@ namespace Tests
     public class UpdateTests
     {
         private const string WebApp = "/html/LCD";
-        private static readonly HttpClient Http = new HttpClient();
-
         private static HttpStatusCode Post(string route, bool withToken = true)
-        {
-            var request = new HttpRequestMessage(HttpMethod.Post, CoreApiTests.Core(route)) { Content = new StringContent("") };
-            if (withToken) request.Headers.Add("X-LC-Authorization", CoreApiTests.Login(AdvancedPassword));
-            return Http.SendAsync(request).Result.StatusCode;
-        }
+            => Send(HttpMethod.Post, Core(route), "", withToken ? Login(AdvancedPassword) : null).Status;
 
         private static void ServerVersion(string version)
             => File.WriteAllText(VersionsFile, File.ReadAllText(VersionsFile).Replace(JObject.Parse(File.ReadAllText(VersionsFile))["LCDWEBAPP"].ToString(), version));
@@ -65,7 +59,7 @@ namespace Tests
         public void LcCoreIsUpdatedFromTheZipAndTheControllerIsAskedToReboot()
         {
             Driver(Panel());
-            Assert.Equal("1.0.0.0", (string)CoreApiTests.Get(CoreApiTests.Core("latestver")).Body["data"]);
+            Assert.Equal("1.0.0.0", (string)Get(Core("latestver")).Body["data"]);
 
             var installed = "/user/Data/UsedThirdPartyDrivers/test-driver/LCCore.dll";
             Directory.CreateDirectory(Path.GetDirectoryName(installed));

@@ -52,7 +52,6 @@ namespace WelvoLio
 
         public void Dispose()
         {
-            cwsServer?.Unregister();
             cwsServer?.Dispose();
         }
     }

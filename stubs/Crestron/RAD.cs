@@ -17,7 +17,7 @@ namespace Crestron.RAD.Common.Enums
 {
     public enum UserAttributeType { DriverProperty, LinkType, LongString, TextBox, UriAttribute, Warning }
     public enum UserAttributeRequiredForConnectionType { Always, Optional }
-    public enum UserAttributeDataType { String, Bool, Number }
+    public enum UserAttributeDataType { String, Bool }
 }
 
 namespace Crestron.RAD.Common.ExtensionMethods
@@ -42,8 +42,7 @@ namespace Crestron.RAD.Common.Attributes.Programming
     [AttributeUsage(AttributeTargets.All)]
     public class ProgrammableOperationAttribute : Attribute
     {
-        public ProgrammableOperationAttribute(string name) { Name = name; }
-        public string Name { get; }
+        public ProgrammableOperationAttribute(string name) { }
     }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
@@ -91,16 +90,13 @@ namespace Crestron.RAD.Common.Interfaces.ExtensionDevice
 
     public class PropertyDefinition
     {
-        public PropertyDefinition(string key, string name, DevicePropertyType type) { Key = key; Name = name; Type = type; }
+        public PropertyDefinition(string key, string name, DevicePropertyType type) { Key = key; }
         public PropertyDefinition(string key, string name, DevicePropertyType type, int min, int max, int step) : this(key, name, type) { }
         public string Key { get; }
-        public string Name { get; }
-        public DevicePropertyType Type { get; }
     }
 
     public interface IPropertyValue
     {
-        string Key { get; }
         object ObjectValue { get; }
     }
 
@@ -113,8 +109,6 @@ namespace Crestron.RAD.DeviceTypes.ExtensionDevice
 {
     public class PropertyValue<T> : IPropertyValue
     {
-        internal PropertyValue(string key) { Key = key; }
-        public string Key { get; }
         public T Value { get; set; }
         public object ObjectValue => Value;
     }
@@ -135,7 +129,7 @@ namespace Crestron.RAD.DeviceTypes.ExtensionDevice
 
         protected PropertyValue<T> CreateProperty<T>(PropertyDefinition definition)
         {
-            var value = new PropertyValue<T>(definition.Key);
+            var value = new PropertyValue<T>();
             lock (properties) properties[definition.Key] = value;
             return value;
         }
@@ -183,18 +177,15 @@ namespace Crestron.RAD.Common.BasicDriver
         public virtual void SetUserAttribute(string attributeId, string attributeValue) { }
         public virtual void SetUserAttribute(string attributeId, bool attributeValue) { }
         public virtual void SetUserAttribute(string attributeId, ushort attributeValue) { }
-        protected virtual void ConnectionChangedEvent(bool connection) { IsConnected = connection; }
+        protected virtual void ConnectionChangedEvent(bool connection) { }
         protected virtual void ChooseDeconstructMethod(ValidatedRxData validatedData) { }
-        internal bool IsConnected { get; private set; }
         public virtual void Dispose() { }
     }
 
     /// <summary>A user attribute as the driver declared it; the controller's setup fills in its value.</summary>
     public class UserAttribute
     {
-        public UserAttributeType Type { get; set; }
         public string Id { get; set; }
-        public string Label { get; set; }
         public UserAttributeDataType DataType { get; set; }
         public string DefaultValue { get; set; }
         /// <summary>The value the controller pushes: the one it persisted for the attribute, else the default.</summary>
@@ -250,7 +241,7 @@ namespace Crestron.RAD.Common.BasicDriver
                 if (removedAttributes.Remove(attributeId) && persistent) SaveSetting("UserAttribute:" + attributeId, defaultValue);
                 else value = GetSetting("UserAttribute:" + attributeId) as string ?? defaultValue;
                 userAttributes.RemoveAll(a => a.Id == attributeId);
-                userAttributes.Add(new UserAttribute { Type = type, Id = attributeId, Label = label, DataType = dataType, DefaultValue = defaultValue, Value = value });
+                userAttributes.Add(new UserAttribute { Id = attributeId, DataType = dataType, DefaultValue = defaultValue, Value = value });
             }
         }
 

@@ -50,8 +50,6 @@ namespace Crestron.SimplSharp
             return true;
         }
 
-        internal static IEnumerable<string> CommandNames { get { lock (commands) return commands.Keys.ToList(); } }
-
         public static void Print(string message) => Console.Write(message);
         public static void Print(string format, params object[] args) => Console.Write(args.Length == 0 ? format : string.Format(format, args));
         public static void PrintLine(string message) => Console.WriteLine(message);

@@ -149,9 +149,7 @@ namespace Crestron.SimplSharp.WebScripting
             return true;
         }
 
-        public bool Unregister() => servers.TryRemove(name, out _);
-
-        public void Dispose() => Unregister();
+        public void Dispose() => servers.TryRemove(name, out _);
 
         private static async Task Listen()
         {

@@ -165,7 +165,9 @@ namespace InnerRangeHardware
             lock (panelLock)
             {
                 door.State = (door.State & ~(DoorPublicState.Locked | DoorPublicState.Unlocked)) | (locked ? DoorPublicState.Locked : DoorPublicState.Unlocked);
-                File.WriteAllText(file, JsonConvert.SerializeObject(panel, Formatting.Indented));
+                // Written whole and then moved over the file, so no reader sees it half written.
+                File.WriteAllText(file + ".tmp", JsonConvert.SerializeObject(panel, Formatting.Indented));
+                File.Move(file + ".tmp", file, true);
                 lastWrite = File.GetLastWriteTimeUtc(file);
             }
             Raise(door);

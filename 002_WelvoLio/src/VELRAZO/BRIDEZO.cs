@@ -189,9 +189,6 @@ namespace VELRAZO
 
         protected override void Init()
         {
-            // The saved settings are loaded before the controller pushes the user attributes,
-            // which save them again.
-            BaseDriverSettings = GetDriverSettings() as DriverSettings ?? BaseDriverSettings;
             ConnectionTransport = new LCBaseTransport();
             DeviceProtocol = new LCBaseProtocol(ConnectionTransport, 1) { };
             DeviceProtocol.Initialize(DriverData);

@@ -511,6 +511,9 @@ namespace WelvoLio
         /// </summary>
         public void Initialize()
         {
+            // The saved settings are loaded before the controller pushes the user attributes,
+            // which save them again.
+            BaseDriverSettings = GetDriverSettings() as IDriverSettings ?? BaseDriverSettings;
             Init();
             // A derived driver may assign its own DeviceProtocol in Init. Only when it doesn't is
             // the base transport and protocol created, and only then is Initialize called here.

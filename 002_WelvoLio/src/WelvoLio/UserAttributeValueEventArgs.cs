@@ -24,13 +24,11 @@ namespace WelvoLio
 
     public class UserAttributeBoolValueEventArgs : UserAttributeValueEventArgs
     {
-        public UserAttributeBoolValueEventArgs(string attributeId, bool attributeValue) : base(attributeId, attributeValue.ToString()) { Value = attributeValue; }
-        public bool Value { get; }
+        public UserAttributeBoolValueEventArgs(string attributeId, bool attributeValue) : base(attributeId, attributeValue.ToString()) { }
     }
 
     public class UserAttributeUshortValueEventArgs : UserAttributeValueEventArgs
     {
-        public UserAttributeUshortValueEventArgs(string attributeId, ushort attributeValue) : base(attributeId, attributeValue.ToString()) { Value = attributeValue; }
-        public ushort Value { get; }
+        public UserAttributeUshortValueEventArgs(string attributeId, ushort attributeValue) : base(attributeId, attributeValue.ToString()) { }
     }
 }
