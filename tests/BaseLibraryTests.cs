@@ -68,6 +68,8 @@ namespace Tests
             Assert.Equal(("panel-user", "patched"), (basic.Username, basic.Password));
             Send(HttpMethod.Post, Api(basic.DriverID, "HardwareAuth/Basic"), "{\"Username\":\"other\",\"Password\":\"posted\"}");
             Assert.Equal(("other", "posted"), (basic.Username, basic.Password));
+            var shown = Get(Api(basic.DriverID, "HardwareAuth/Basic")).Body["data"];
+            Assert.Equal(("other", null), ((string)shown["Username"], (string)shown["Password"]));
 
             var open = Started(new OpenAuthDriver());
             Assert.Equal("client", (string)Get(Api(open.DriverID, "HardwareAuth")).Body["data"]["ClientId"]);
@@ -170,6 +172,9 @@ namespace Tests
             Assert.Equal("Config Updated", (string)Send(HttpMethod.Post, Api(driver.DriverID, "config/settings"), "{\"Name\":\"second\"}").Body["data"]);
             Assert.Equal("second", driver.Saved.Name);
             Assert.Equal("Error in Config Format : Name missing", (string)Send(HttpMethod.Post, Api(driver.DriverID, "config/settings"), "{\"Name\":\"\"}").Body["data"]);
+            // Requests served at the same time each get the answer to their own request.
+            Parallel.For(0, 400, new ParallelOptions { MaxDegreeOfParallelism = 8 }, i => Assert.Equal(i % 2 == 0 ? "second" : "Error in Config Format : Name missing",
+                (string)(i % 2 == 0 ? Get(Api(driver.DriverID, "config/settings")).Body?["data"]?["Name"] : Send(HttpMethod.Post, Api(driver.DriverID, "config/settings"), "{\"Name\":\"\"}").Body?["data"])));
         }
 
         [Fact]
@@ -181,6 +186,7 @@ namespace Tests
             driver.DoCommand("LCDTRANSLATIONSCHANGEXde", new string[0]);
             Assert.Equal("de-DE", driver.DriverCulture);
             Assert.Equal("Hallo", driver.GetLanguageTranslations("ui", "en-US")["greeting"]);
+            Assert.Equal(("Cerrar sesión", "Estado"), (new WelvoLioTranlations_esES()["logout"], new WelvoLioTranlations_esES()["DriverStatus"]));
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text;
+using System.Threading.Tasks;
 using Crestron.SimplSharp;
 using Newtonsoft.Json.Linq;
 using WelvoLio;
@@ -62,6 +63,9 @@ namespace Tests
             Assert.Equal(driver.InstanceId, (string)Get(Core("instances/" + driver.InstanceId)).Body["data"]["InstanceID"]);
             Assert.Contains(Get(Core("instances/BRIDEZO")).Body["data"], i => (string)i["InstanceID"] == driver.InstanceId);
             Assert.Equal(HttpStatusCode.NotFound, Get(Core("instances/nothing")).Status);
+            // Requests served at the same time each get the answer to their own request.
+            Parallel.For(0, 400, new ParallelOptions { MaxDegreeOfParallelism = 8 }, i => Assert.Equal(i % 2 == 0 ? driver.InstanceId : null,
+                (string)Get(Core("instances/" + (i % 2 == 0 ? driver.InstanceId : "nothing"))).Body?["data"]?["InstanceID"]));
         }
 
         [Fact]

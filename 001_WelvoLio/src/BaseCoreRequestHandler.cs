@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using Crestron.SimplSharp;                          				// For Basic SIMPL# Classes
 using Crestron.SimplSharp.WebScripting;
 using Newtonsoft.Json;
@@ -29,7 +30,7 @@ namespace WelvoLio
         /// </summary>
         public HttpCwsResponse Response
         {
-            get { return _context.Response; }
+            get { return _context.Value.Response; }
         }
 
         /// <summary>
@@ -42,10 +43,11 @@ namespace WelvoLio
         /// </summary>
         public HttpCwsRequest Request
         {
-            get { return _context.Request; }
+            get { return _context.Value.Request; }
         }
 
-        private HttpCwsContext _context;
+        // Kept per request, so requests served at the same time each read their own.
+        private readonly AsyncLocal<HttpCwsContext> _context = new AsyncLocal<HttpCwsContext>();
 
 
         public string Hint;
@@ -82,9 +84,9 @@ namespace WelvoLio
                 if(configHandler == null)
                     context.Response.Headers.Add("Access-Control-Allow-Origin", "*");
 
-                _context = context;
+                _context.Value = context;
 
-                switch (_context.Request.HttpMethod)
+                switch (_context.Value.Request.HttpMethod)
                 {
                     case "GET":
                         try

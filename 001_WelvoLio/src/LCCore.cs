@@ -129,9 +129,10 @@ namespace WelvoLio
 
         private static void UploaderHandler()
         {
+            HttpListenerContext httpListenerContext = null;
             try
             {
-                HttpListenerContext httpListenerContext = listener?.GetContext();
+                httpListenerContext = listener?.GetContext();
                 if (httpListenerContext == null)
                 {
                     return;
@@ -176,6 +177,16 @@ namespace WelvoLio
             catch (Exception e)
             {
                 ErrorLog.Error("[LCD] File Upload : Exception: " + e.Message);
+                // The client is answered with the failure instead of being left waiting.
+                try
+                {
+                    httpListenerContext.Response.StatusCode = 500;
+                    httpListenerContext.Response.Close();
+                }
+                catch (Exception)
+                {
+                    httpListenerContext?.Response.Abort();
+                }
             }
         }
 
@@ -699,12 +710,9 @@ namespace WelvoLio
             {
                 try
                 {
-                    // TryAdd can lose to a concurrent add of the same product. In that case this
-                    // instance is not added to the product, although it is already in _drivers.
-                    if (_products.TryAdd(driver.ProductId, new LCProducts(driver.ProductId)))
-                    {
-                        _products[driver.ProductId]._instancebacker.TryAdd(driver.InstanceId, current);
-                    }
+                    // GetOrAdd hands back the product that won a concurrent add, so this instance
+                    // is added to it either way.
+                    _products.GetOrAdd(driver.ProductId, new LCProducts(driver.ProductId))._instancebacker.TryAdd(driver.InstanceId, current);
 
                 }
                 catch (KeyNotFoundException)

@@ -59,6 +59,7 @@ namespace Crestron.SimplSharp.CrestronIO
         public static bool Exists(string path) => System.IO.Directory.Exists(path);
         public static void CreateDirectory(string path) => System.IO.Directory.CreateDirectory(path);
         public static void Delete(string path) => System.IO.Directory.Delete(path);
+        public static string[] GetFiles(string path) => System.IO.Directory.GetFiles(path);
     }
 
     public static class Path

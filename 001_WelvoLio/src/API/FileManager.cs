@@ -106,6 +106,7 @@ namespace WelvoLio.API
                 catch (Exception e)
                 {
                     ErrorLog.Error("[LCD] Save File Error {0}", e.Message);
+                    throw;
                 }
                 finally
                 {
@@ -114,9 +115,8 @@ namespace WelvoLio.API
                     if (File.Exists(filepath))
                         File.Delete(filepath);
 
-                    // Directory.Delete without recursion throws if other files remain, e.g.
-                    // another upload still writing.
-                    if (Directory.Exists(TempFileDirPath))
+                    // Removed only when empty, so another upload still writing keeps its folder.
+                    if (Directory.Exists(TempFileDirPath) && Directory.GetFiles(TempFileDirPath).Length == 0)
                         Directory.Delete(TempFileDirPath);
                 }
             }
@@ -150,10 +150,13 @@ namespace WelvoLio.API
                     else
                     {
                         // Copy the trailing boundary length to the start of the buffer
-                        Array.Copy(buffer, len - boundaryLen, buffer, 0, boundaryLen);
+                        var kept = Math.Min(len, boundaryLen);
+                        Array.Copy(buffer, len - kept, buffer, 0, kept);
 
                         // Read the next set of bytes from the input stream
-                        len = input.Read(buffer, boundaryLen, 1024 - boundaryLen);
+                        var read = input.Read(buffer, kept, 1024 - kept);
+                        // len counts the kept bytes too, and stays 0 when nothing more comes.
+                        len = read == 0 ? 0 : read + kept;
                     }
                 }
 
@@ -171,7 +174,7 @@ namespace WelvoLio.API
 
                         // Searches from the current position so each pass consumes the next '\n';
                         // on success loc moves past it to start the next line.
-                        loc = Array.IndexOf(buffer, nBytes, loc);
+                        loc = Array.IndexOf(buffer, nBytes, loc, len - loc);
 
                         if (loc >= 0)
                         {
@@ -180,9 +183,9 @@ namespace WelvoLio.API
                         }
                         else
                         {
-                            // A refill discards unscanned bytes and keeps loc, so a header split
-                            // across reads relies on the next chunk's layout.
+                            // Every byte was scanned, so the refill is searched from its start.
                             len = input.Read(buffer, 0, 1024);
+                            loc = 0;
                         }
                     }
                 }
@@ -197,7 +200,7 @@ namespace WelvoLio.API
 
                     if (endBoundaryLoc >= 0)
                     {
-                        if (endBoundaryLoc > 0)
+                        if (endBoundaryLoc > 1)
                         {
                             // Drops the CRLF that multipart places before the closing boundary,
                             // e.g. boundary at 100 writes 98 bytes.
@@ -206,19 +209,19 @@ namespace WelvoLio.API
 
                         break;
                     }
-                    else if (len <= boundaryLen)
+                    else if (len <= boundaryLen + 2)
                     {
                         throw new Exception("End boundary not found");
                     }
                     else
                     {
-                        // Holds back the last boundaryLen bytes so a boundary split across two
-                        // reads is still matched on the next pass.
-                        output.Write(buffer, 0, len - boundaryLen);
-                        Array.Copy(buffer, len - boundaryLen, buffer, 0, boundaryLen);
+                        // Holds back the last boundaryLen bytes and two more, so a boundary split
+                        // across two reads is still matched on the next pass with its CRLF.
+                        output.Write(buffer, 0, len - boundaryLen - 2);
+                        Array.Copy(buffer, len - boundaryLen - 2, buffer, 0, boundaryLen + 2);
                         // len counts the carried-over tail plus the new bytes; a zero read leaves
-                        // len at boundaryLen, which ends the loop with an error.
-                        len = input.Read(buffer, boundaryLen, 1024 - boundaryLen) + boundaryLen;
+                        // len at boundaryLen + 2, which ends the loop with an error.
+                        len = input.Read(buffer, boundaryLen + 2, 1022 - boundaryLen) + boundaryLen + 2;
                     }
                 }
 
@@ -253,10 +256,13 @@ namespace WelvoLio.API
                     else
                     {
                         // Copy the trailing boundary length to the start of the buffer
-                        Array.Copy(buffer, len - boundaryLen, buffer, 0, boundaryLen);
+                        var kept = Math.Min(len, boundaryLen);
+                        Array.Copy(buffer, len - kept, buffer, 0, kept);
 
                         // Read the next set of bytes from the input stream
-                        len = input.Read(buffer, boundaryLen, 1024 - boundaryLen);
+                        var read = input.Read(buffer, kept, 1024 - kept);
+                        // len counts the kept bytes too, and stays 0 when nothing more comes.
+                        len = read == 0 ? 0 : read + kept;
                     }
                 }
 
@@ -272,7 +278,7 @@ namespace WelvoLio.API
                             throw new Exception("Preamble not Found.");
                         }
 
-                        loc = Array.IndexOf(buffer, nBytes, loc);
+                        loc = Array.IndexOf(buffer, nBytes, loc, len - loc);
 
                         if (loc >= 0)
                         {
@@ -282,6 +288,7 @@ namespace WelvoLio.API
                         else
                         {
                             len = input.Read(buffer, 0, 1024);
+                            loc = 0;
                         }
                     }
                 }
@@ -296,22 +303,22 @@ namespace WelvoLio.API
 
                     if (endBoundaryLoc >= 0)
                     {
-                        if (endBoundaryLoc > 0)
+                        if (endBoundaryLoc > 1)
                         {
                             output.Write(buffer, 0, endBoundaryLoc - 2);
                         }
 
                         break;
                     }
-                    else if (len <= boundaryLen)
+                    else if (len <= boundaryLen + 2)
                     {
                         throw new Exception("End boundary not found");
                     }
                     else
                     {
-                        output.Write(buffer, 0, len - boundaryLen);
-                       Array.Copy(buffer, len - boundaryLen, buffer, 0, boundaryLen);
-                       len = input.Read(buffer, boundaryLen, 1024 - boundaryLen) + boundaryLen;
+                        output.Write(buffer, 0, len - boundaryLen - 2);
+                       Array.Copy(buffer, len - boundaryLen - 2, buffer, 0, boundaryLen + 2);
+                       len = input.Read(buffer, boundaryLen + 2, 1022 - boundaryLen) + boundaryLen + 2;
                     }
                 }
 

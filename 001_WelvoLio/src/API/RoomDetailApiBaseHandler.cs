@@ -43,6 +43,7 @@ namespace WelvoLio.API
                     ),
                     true
                 );
+                return;
             }
             Response.Write(
                 JsonConvert.SerializeObject(

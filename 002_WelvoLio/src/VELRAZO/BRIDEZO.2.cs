@@ -27,7 +27,7 @@ namespace VELRAZO
             // Doors are matched on ReportingID, the number installers see, not on EntityInfo.Id,
             // which the hardware calls need. If two doors share a ReportingID, the first one in
             // the doors list wins.
-            var door = doors.FirstOrDefault(x => x.EntityInfo.ReportingID == doorNo);
+            var door = doors?.FirstOrDefault(x => x.EntityInfo.ReportingID == doorNo);
             if(door == null)
             {
                 return;
@@ -50,7 +50,7 @@ namespace VELRAZO
         {
             if (!Licence.Iset) { Licence.Log(); return; }
 
-            var door = doors.FirstOrDefault(x => x.EntityInfo.ReportingID == doorNo);
+            var door = doors?.FirstOrDefault(x => x.EntityInfo.ReportingID == doorNo);
             if (door == null)
             {
                 return;
@@ -67,7 +67,7 @@ namespace VELRAZO
         {
             if (!Licence.Iset) { Licence.Log(); return; }
 
-            var door = doors.FirstOrDefault(x => x.EntityInfo.ReportingID == doorNo);
+            var door = doors?.FirstOrDefault(x => x.EntityInfo.ReportingID == doorNo);
             if (door == null)
             {
                 return;
@@ -85,7 +85,7 @@ namespace VELRAZO
         {
             if (!Licence.Iset) { Licence.Log(); return; }
 
-            var door = doors.FirstOrDefault(x => x.EntityInfo.ReportingID == doorNo);
+            var door = doors?.FirstOrDefault(x => x.EntityInfo.ReportingID == doorNo);
             if (door == null)
             {
                 return;

@@ -275,8 +275,8 @@ namespace VELRAZO
                         _ = int.TryParse(localParameters[0], out int doorNo);
 
                         // doors is null until door metadata has loaded, so a command that comes in
-                        // before Connect succeeds throws here on the worker thread.
-                        var door = doors.FirstOrDefault(x => x.EntityInfo.ReportingID == doorNo);
+                        // before Connect succeeds finds no door.
+                        var door = doors?.FirstOrDefault(x => x.EntityInfo.ReportingID == doorNo);
 
                         if (door == null) return new OperationResult(OperationResultCode.CommandNotImplemented);
 
@@ -302,7 +302,7 @@ namespace VELRAZO
                     {
                         _ = int.TryParse(localParameters[0], out int doorNo);
 
-                        var door = doors.FirstOrDefault(x => x.EntityInfo.ReportingID == doorNo);
+                        var door = doors?.FirstOrDefault(x => x.EntityInfo.ReportingID == doorNo);
 
                         if (door == null) return new OperationResult(OperationResultCode.CommandNotImplemented);
 
@@ -326,7 +326,7 @@ namespace VELRAZO
                     {
                         _ = int.TryParse(localParameters[0], out int doorNo);
 
-                        var door = doors.FirstOrDefault(x => x.EntityInfo.ReportingID == doorNo);
+                        var door = doors?.FirstOrDefault(x => x.EntityInfo.ReportingID == doorNo);
 
                         if (door == null) return new OperationResult(OperationResultCode.CommandNotImplemented);
 
@@ -690,7 +690,7 @@ namespace VELRAZO
                 return;
             }
 
-            var door = doors.FirstOrDefault(x => x.EntityInfo.ReportingID == doorNo);
+            var door = doors?.FirstOrDefault(x => x.EntityInfo.ReportingID == doorNo);
 
             if (door == null) return;
 

@@ -10,6 +10,7 @@ using Crestron.SimplSharp;
 using Crestron.SimplSharp.WebScripting;
 using WelvoLio.Auth;
 using System;
+using System.Threading;
 
 namespace WelvoLio
 {
@@ -27,10 +28,11 @@ namespace WelvoLio
         /// </summary>
         private readonly AuthenticationPolicy _authenticationPolicy;
         /// <summary>
-        /// Set at the start of every ProcessRequest call; Request, Response and all error writers
-        /// read it, so they only work once that assignment has run.
+        /// Set at the start of every ProcessRequest call and kept per request, so requests served
+        /// at the same time each read their own; Request, Response and all error writers read it,
+        /// so they only work once that assignment has run.
         /// </summary>
-        private HttpCwsContext _context;
+        private readonly AsyncLocal<HttpCwsContext> _context = new AsyncLocal<HttpCwsContext>();
 
         public string Hint;
 
@@ -74,7 +76,7 @@ namespace WelvoLio
         internal Controller CwsController { get; set; }
         public HttpCwsResponse Response
         {
-            get { return _context.Response; }
+            get { return _context.Value.Response; }
         }
         
 
@@ -82,7 +84,7 @@ namespace WelvoLio
 
         public HttpCwsRequest Request
         {
-            get { return _context.Request; }
+            get { return _context.Value.Request; }
         }
 
         #endregion Properties
@@ -107,10 +109,10 @@ namespace WelvoLio
                 
                 // Must come before any verb method or Error call, because the Response and Request
                 // properties read this field.
-                _context = context;
+                _context.Value = context;
 
                 // handle the different HttpVerb values
-                switch (_context.Request.HttpMethod)
+                switch (_context.Value.Request.HttpMethod)
                 {
                     case "GET":
                         // A NotImplementedException from the verb method becomes a 405 page; any

@@ -17,11 +17,12 @@ namespace WelvoLio
             Response.StatusCode = 200;
             Response.ContentType = "application/json";
             IBasicAuth auth = Driver as IBasicAuth;
+            // Only the user name is answered, never the driver object or its stored password.
             Response.Write(JsonConvert.SerializeObject(
             new DriverJsendResponse
             {
                 Status = Apistatus.success,
-                Data = auth
+                Data = new BasicAuthResponse { Username = auth.Username }
             }, Formatting.Indented), true);
         }
         protected override void Post()

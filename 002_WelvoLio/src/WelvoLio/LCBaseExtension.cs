@@ -94,7 +94,7 @@ namespace WelvoLio
         /// </summary>
         public List<LCTranslations> AdditionalTranslations { get => UserInterface._translations; set => UserInterface._translations = value; }
 
-        public bool UiRecentlyUpdated => DateTime.UtcNow > UiLastUpdated.AddSeconds(10);
+        public bool UiRecentlyUpdated => DateTime.UtcNow <= UiLastUpdated.AddSeconds(10);
         public DateTime UiLastUpdated { get; set; }
 
         public WelvoLioTranslations translationsDictionary { get; set; }
@@ -463,7 +463,9 @@ namespace WelvoLio
                 {
                     ((PropertyValue<bool>) Properties["enableLogin"]).Value = true;
                     ((PropertyValue<string>) Properties["textEntryErrorText"]).Value = "User Authenticated!";
-                    // A successful login restarts the 5-minute auto-lock window.
+                    // A successful login restarts the 5-minute auto-lock window; Stop first, as
+                    // Start alone does not reset a timer that is still running.
+                    _uiLockingTimer.Stop();
                     _uiLockingTimer.Start();
                 }
                 else
@@ -754,7 +756,7 @@ namespace WelvoLio
                 Commit();
             }
 
-            GlobalLogContextSerilog.PushProperty("InstanceID", _instanceId, false);
+            GlobalLogContextSerilog.PushProperty("InstanceID", InstanceId, false);
 
             // Checks the web app 30 seconds after connect, whether or not the driver is blocked.
             // Nothing waits for the result.
@@ -1290,9 +1292,8 @@ namespace WelvoLio
 
         private void OnUiUpdated()
         {
-            // Local time is stored here, but UiRecentlyUpdated compares it with UtcNow, so the
-            // result depends on the processor's UTC offset.
-            UiLastUpdated = DateTime.Now;
+            // UTC, as UiRecentlyUpdated compares it with UtcNow.
+            UiLastUpdated = DateTime.UtcNow;
         }
 
         protected override ReadOnlyCollection<string> GetSupportedCultures(string translationsFolderPath)
@@ -1562,6 +1563,7 @@ namespace WelvoLio
         {
             CrestronConsole.RemoveConsoleCommand($"LC{DriverID}");
             controller?.Dispose();
+            _uiLockingTimer.Dispose();
             Licence?.Dispose();
             // Releases the static single-instance marker so a replacement driver in the same
             // process can load without being blocked.

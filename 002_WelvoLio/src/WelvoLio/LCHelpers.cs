@@ -145,6 +145,11 @@ namespace WelvoLio
 							}
 
 						}
+						else
+						{
+							// A failed download is reported as an error, not as installed.
+							throw new HttpRequestException("Web app download failed : " + (int)response.StatusCode);
+						}
 					}
 				}
 

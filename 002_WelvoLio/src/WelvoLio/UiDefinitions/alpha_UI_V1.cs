@@ -198,11 +198,13 @@ namespace WelvoLio.UiDefinitions
         /// <summary>
         /// Serializes the ui into an XmlDocument through its navigator, loads the schema over the
         /// network and validates the document. Each validation error is written to the console
-        /// instead of being thrown, and the method returns true whenever it completes. Failing to
-        /// fetch or read the schema throws from XmlReader.Create or XmlSchema.Read.
+        /// instead of being thrown, and the method returns false if the schema or the document
+        /// had any. Failing to fetch or read the schema throws from XmlReader.Create or
+        /// XmlSchema.Read.
         /// </summary>
         public bool validateXml()
         {
+            var valid = true;
             var serializer1 = new XmlSerializer(ui.GetType());
 
             using (var xmlOut = new StringWriterUtf8())
@@ -215,6 +217,7 @@ namespace WelvoLio.UiDefinitions
                 var schema = new XmlSchemaSet();
                 schema.Add(XmlSchema.Read(rd, (o, e) =>
                 {
+                    valid = false;
                 }));
 
                 var doc = new XmlDocument();
@@ -228,10 +231,10 @@ namespace WelvoLio.UiDefinitions
 
                 doc.Schemas = schema;
 
-                doc.Validate((sender, e) => { System.Console.WriteLine("Error {0}", e.Message); });
+                doc.Validate((sender, e) => { System.Console.WriteLine("Error {0}", e.Message); valid = false; });
             }
 
-            return true;
+            return valid;
         }
 
         /// <summary>

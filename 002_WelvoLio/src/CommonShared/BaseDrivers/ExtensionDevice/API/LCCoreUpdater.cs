@@ -19,19 +19,22 @@ namespace CommonShared.BaseDrivers.ExtensionDevice.API
             foreach(string file in files)
                 CrestronConsole.PrintLine(file);
 
-            var resp = GetFileStreamAsync(LicenceTools.VendorUrl("https://downloads.example/wp-content/uploads/woocommerce_uploads/LCCore/LCCore.zip")).Result;
+            using var resp = GetFileStreamAsync(LicenceTools.VendorUrl("https://downloads.example/wp-content/uploads/woocommerce_uploads/LCCore/LCCore.zip")).Result;
             byte[] unzippedDll = UnzipDllAsync(resp).Result;
 
+            // A failure throws, so the update handler answers an error and does not reboot.
             if (unzippedDll == null)
             {
                 CrestronConsole.PrintLine("Couldn't unzip the downloaded file");
-                return;
+                throw new InvalidDataException("Couldn't unzip the downloaded file");
             }
+            if (files.Length == 0)
+                throw new FileNotFoundException("No installed LCCore.dll found.");
 
             foreach (string file in files)
             {
                 if (!File.Exists(file))
-                    throw new FileNotFoundException("File not found.", "file");
+                    throw new FileNotFoundException("File not found.", file);
 
                 File.WriteAllBytes(file, unzippedDll);
             }
@@ -47,9 +50,9 @@ namespace CommonShared.BaseDrivers.ExtensionDevice.API
 
         private static async Task<byte[]> UnzipDllAsync(Stream stream)
         {
-            var archive = new ZipArchive(stream, ZipArchiveMode.Read);
+            using var archive = new ZipArchive(stream, ZipArchiveMode.Read);
             var dll = archive.Entries.FirstOrDefault();
-            var fileStream = dll?.Open();
+            using var fileStream = dll?.Open();
             if (fileStream == null)
                 return null;
             using var memoryStream = new MemoryStream();
