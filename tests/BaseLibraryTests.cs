@@ -186,7 +186,8 @@ namespace Tests
             driver.DoCommand("LCDTRANSLATIONSCHANGEXde", new string[0]);
             Assert.Equal("de-DE", driver.DriverCulture);
             Assert.Equal("Hallo", driver.GetLanguageTranslations("ui", "en-US")["greeting"]);
-            Assert.Equal(("Cerrar sesión", "Estado"), (new WelvoLioTranlations_esES()["logout"], new WelvoLioTranlations_esES()["DriverStatus"]));
+            var spanish = new WelvoLioTranlations_esES();
+            Assert.Equal(("Cerrar sesión", "Estado"), (spanish["logout"], spanish["DriverStatus"]));
         }
 
         [Fact]
