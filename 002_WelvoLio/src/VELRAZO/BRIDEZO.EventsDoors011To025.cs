@@ -11,7 +11,7 @@ using WelvoLio;
 
 namespace VELRAZO
 {
-    public partial class BRIDEZO : LcBaseExtension
+    public partial class BRIDEZO
     {
         //Triggers
         [ProgrammableEvent("Door 11 Forced")]

@@ -16,7 +16,7 @@ using System.Net.Http;
 
 namespace VELRAZO
 {
-  public partial class BRIDEZO : WelvoLio.LcBaseExtension, ICloudConnected, ISerial, IDisposable, LC.Debugger.LCDebugger.IDebugContext
+  public partial class BRIDEZO
   {
         /// <summary>
         /// The IsSupported attribute names this property through nameof, so renaming

@@ -11,7 +11,7 @@ using Crestron.RAD.Common.Attributes.Programming;
 
 namespace VELRAZO
 {
-    public partial class BRIDEZO : LcBaseExtension, ISerial, ICloudConnected, LC.Debugger.LCDebugger.IDebugContext, IDisposable
+    public partial class BRIDEZO
     {
         #region Discrete Digital IO Events HUC66LFC-D5  (56)
 

@@ -14,7 +14,7 @@ namespace VELRAZO
     using WelvoLio;
     using System.Security.Policy;
 
-    public partial class BRIDEZO : LcBaseExtension, ICloudConnected, ISerial, IDisposable, LCDebugger.IDebugContext
+    public partial class BRIDEZO
     {
         // 54 Events
         [ProgrammableEvent("Door 54 Locked")]

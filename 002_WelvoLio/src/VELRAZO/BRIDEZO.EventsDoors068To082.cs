@@ -10,7 +10,7 @@ using System.Linq.Expressions;
 
 namespace VELRAZO
 {   
-	public partial class BRIDEZO : LcBaseExtension, ICloudConnected, ISerial
+	public partial class BRIDEZO
 	{
         #region BOOLEVENTS
 

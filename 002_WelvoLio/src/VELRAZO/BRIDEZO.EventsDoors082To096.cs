@@ -5,7 +5,7 @@ using System.Net.Http;
 
 namespace VELRAZO
 {
-    public partial class BRIDEZO : LcBaseExtension
+    public partial class BRIDEZO
     {
         #region ProgrammableEvents
 

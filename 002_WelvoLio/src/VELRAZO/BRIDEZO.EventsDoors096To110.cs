@@ -6,7 +6,7 @@ using LC.Debugger;
 
 namespace VELRAZO
 {
-	public partial class BRIDEZO : LcBaseExtension, ICloudConnected, ISerial, IDisposable, LCDebugger.IDebugContext
+	public partial class BRIDEZO
 	{
         /// <summary>
         /// Each event pairs a ProgrammableEvent display name with an IsSupported check that names a

@@ -7,7 +7,7 @@ using static LC.Debugger.LCDebugger;
 
 namespace VELRAZO
 {
-    public partial class BRIDEZO : LcBaseExtension, ICloudConnected, ISerial, IDisposable, IDebugContext
+    public partial class BRIDEZO
     {
         /// <summary>
         /// The IsSupported attribute names both the class and the permission property as plain

@@ -19,7 +19,7 @@ namespace VELRAZO
     using static LC.Debugger.LCDebugger;   
     using Lcd.Logging.Abstractions;
 
-    public partial class BRIDEZO : LcBaseExtension, ICloudConnected, ISerial, IDebugContext
+    public partial class BRIDEZO
     {
 
         #region Door 125

@@ -10,7 +10,7 @@ namespace VELRAZO
     using Lcd.Logging;
 
     
-    public partial class BRIDEZO : LcBaseExtension, ICloudConnected, ISerial, IDisposable, LCDebugger.IDebugContext
+    public partial class BRIDEZO
     {
         [ProgrammableEvent("Door 139 Locked")][IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor139), OperationType.Event)]public event Action DoorLocked139;
         [ProgrammableEvent("Door 139 Opened")][IsSupported(nameof(BRIDEZO), nameof(HasPermissionDoor139), OperationType.Event)]public event Action DoorOpened139;

@@ -6,7 +6,7 @@ using System.Reflection.Emit;
 
 namespace VELRAZO
 {
-    public partial class BRIDEZO : WelvoLio.LcBaseExtension, ICloudConnected, ISerial, IDisposable, LC.Debugger.LCDebugger.IDebugContext
+    public partial class BRIDEZO
     {
         #region EVENTS
 

@@ -5,7 +5,7 @@ using WelvoLio;
 
 namespace VELRAZO
 {
-    public partial class BRIDEZO : LcBaseExtension, ICloudConnected, ISerial, IDisposable, LC.Debugger.LCDebugger.IDebugContext
+    public partial class BRIDEZO
 	{
 		#region Public Properties
 

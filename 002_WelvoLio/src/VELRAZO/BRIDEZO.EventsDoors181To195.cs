@@ -9,7 +9,7 @@ using Newtonsoft.Json.Linq;
 
 namespace VELRAZO
 {
-    public partial class BRIDEZO : WelvoLio.LcBaseExtension, ICloudConnected, ISerial, IDisposable, LCDebugger.IDebugContext
+    public partial class BRIDEZO
     {
         /// <summary>
         /// The IsSupported attribute names the permission member with nameof, so renaming

@@ -11,14 +11,14 @@ using InnerRangeHardware.Entity;
 
 namespace VELRAZO
 {
-    public partial class BRIDEZO : LcBaseExtension, Crestron.RAD.Common.Interfaces.ICloudConnected, Crestron.RAD.Common.Interfaces.ISerial
+    public partial class BRIDEZO
     {
         /// <summary>
         /// Asks the controller to grant access at the door whose reporting number is doorNo. Min
         /// and Max limit the programming input to 1 through 200.
         /// </summary>
         [ProgrammableOperation("Grant Access")]
-        public void GrantAccess([Display("Door number"), Min(1), Max(200)]int doorNo)
+        public void GrantAccess([Display("Door number"), Min(1), Max(Metadata.DoorCount)]int doorNo)
         {
             // The licence check comes before any door lookup or hardware call. Without a set
             // licence, every operation only logs and makes no request.
@@ -38,7 +38,7 @@ namespace VELRAZO
                 new IRApiControlDoor { Type = IRApiActivityType.Door, DoorControlType = DoorControlTypes.GrantAccess, Entity = door.EntityInfo.Id });
             // With the null-conditional operators, a missing response logs empty text for Message
             // and Result instead of ending the call.
-            DebugPrint($"Response message: {res?.Result.Response.Message}; Result: {res?.Result.Response.Result}", "GrantAccess");
+            DebugPrint($"Response message: {res?.Result.Response.Message}; Result: {res?.Result.Response.Result}", nameof(GrantAccess));
 
         }
         /// <summary>
@@ -46,7 +46,7 @@ namespace VELRAZO
         /// licence check and lookup as GrantAccess.
         /// </summary>
         [ProgrammableOperation("Unlock the door")]
-        public void UnlockDoor([Display("Door number"), Min(1), Max(200)]int doorNo)
+        public void UnlockDoor([Display("Door number"), Min(1), Max(Metadata.DoorCount)]int doorNo)
         {
             if (!Licence.Iset) { Licence.Log(); return; }
 
@@ -57,13 +57,13 @@ namespace VELRAZO
             }
             var res = hardware.SetDoorActivity(door.EntityInfo.Id,
                 new IRApiControlDoor { Type = IRApiActivityType.Door, DoorControlType = DoorControlTypes.Unlock, Entity = door.EntityInfo.Id });
-            DebugPrint(res.Result.Response.Message, "UnlockDoor");
+            DebugPrint(res.Result.Response.Message, nameof(UnlockDoor));
         }
         /// <summary>
         /// Sends a Lock command to the door with reporting number doorNo.
         /// </summary>
         [ProgrammableOperation("Lockout the door")]
-        public void LockoutDoor([Display("Door number"), Min(1), Max(200)]int doorNo)
+        public void LockoutDoor([Display("Door number"), Min(1), Max(Metadata.DoorCount)]int doorNo)
         {
             if (!Licence.Iset) { Licence.Log(); return; }
 
@@ -74,14 +74,14 @@ namespace VELRAZO
             }
             var res = hardware.SetDoorActivity(door.EntityInfo.Id,
                 new IRApiControlDoor { Type = IRApiActivityType.Door, DoorControlType = DoorControlTypes.Lock, Entity = door.EntityInfo.Id });
-            DebugPrint(res.Result.Response.Message, "LockoutDoor");
+            DebugPrint(res.Result.Response.Message, nameof(LockoutDoor));
         }
         /// <summary>
         /// Sends UnlockWithTimer to the door with reporting number doorNo, with time as the
         /// duration in seconds.
         /// </summary>
         [ProgrammableOperation("Timed lockout the door")]
-        public void TimedUnlock([Display("Door number"), Min(1), Max(200)]int doorNo, int time)
+        public void TimedUnlock([Display("Door number"), Min(1), Max(Metadata.DoorCount)]int doorNo, int time)
         {
             if (!Licence.Iset) { Licence.Log(); return; }
 
@@ -92,7 +92,7 @@ namespace VELRAZO
             }
             var res = hardware.SetDoorActivity(door.EntityInfo.Id,
                 new IRApiControlDoor { Type = IRApiActivityType.Door, DoorControlType = DoorControlTypes.UnlockWithTimer, Entity = door.EntityInfo.Id, TimeSecs = time });
-            DebugPrint(res.Result.Response.Message, "TimedUnlock");
+            DebugPrint(res.Result.Response.Message, nameof(TimedUnlock));
         }
         /// <summary>
         /// Locks every door with one controller request, so there is no per-door lookup. Only the
@@ -105,7 +105,7 @@ namespace VELRAZO
             // This call does not go through the doors list, so it also reaches doors that have no
             // local entry.
             var res = hardware.SetLockAllDoors();
-            DebugPrint(res.Result.Response.Message, "LockAllDoors");
+            DebugPrint(res.Result.Response.Message, nameof(LockAllDoors));
         }
 
 

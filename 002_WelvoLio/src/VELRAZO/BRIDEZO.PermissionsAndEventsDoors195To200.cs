@@ -12,7 +12,7 @@ namespace VELRAZO
 
     using WelvoLio;
 #pragma warning disable
-    public partial class BRIDEZO : LcBaseExtension, ICloudConnected, ISerial
+    public partial class BRIDEZO
     {
         #region Events
 
@@ -172,13 +172,11 @@ namespace VELRAZO
             // Zero, negative numbers and anything above 200 are logged and rejected with false
             // before the door list is searched. For example, 0 and 201 both fail here, while 1 and
             // 200 pass.
-            if (number is < 1 or > 200)
+            if (number is < 1 or > Metadata.DoorCount)
             {
                 // This is logged rather than thrown, because the permission properties are read
-                // through attributes and an exception would surface from a property getter. The
-                // upper bound in the message is interpolated, so keep it in step with the check
-                // above if the range changes.
-                DebugPrint($"Number {number} should be in range of 1 and {200}", nameof(HasPermission));
+                // through attributes and an exception would surface from a property getter.
+                DebugPrint($"Number {number} should be in range of 1 and {Metadata.DoorCount}", nameof(HasPermission));
                 return false;
             }
 

@@ -160,10 +160,10 @@ namespace VELRAZO
 
             CreateDeviceDefinition();
 
-            // The poll runs every 300000 ms, which is 5 minutes. The timer starts before Connect,
+            // The poll runs every 5 minutes. The timer starts before Connect,
             // so a tick before then calls GetDoorsMetadata with no hardware and clears the door
             // list.
-            pollTimer = new System.Timers.Timer() { Interval = 300000, Enabled = false };
+            pollTimer = new System.Timers.Timer() { Interval = Metadata.PollTimerMilliseconds, Enabled = false };
             pollTimer.Elapsed += PollTimer_Elapsed;
             pollTimer.Start();
 
@@ -190,7 +190,7 @@ namespace VELRAZO
         protected override void Init()
         {
             ConnectionTransport = new LCBaseTransport();
-            DeviceProtocol = new LCBaseProtocol(ConnectionTransport, 1) { };
+            DeviceProtocol = new LCBaseProtocol(ConnectionTransport, 1);
             DeviceProtocol.Initialize(DriverData);
         }
 
@@ -269,7 +269,7 @@ namespace VELRAZO
             DebugPrint("Initiating request...", nameof(DoCommandCallback));
             switch (localCommand)
             {
-                case "LockDoorCommand":
+                case Metadata.LockDoorCommand:
                     if (localParameters?.Length > 0)
                     {
                         _ = int.TryParse(localParameters[0], out int doorNo);
@@ -297,7 +297,7 @@ namespace VELRAZO
                             return new OperationResult(OperationResultCode.Success);
                     }
                     break;
-                case "UnlockDoorCommand":
+                case Metadata.UnlockDoorCommand:
                     if (localParameters?.Length > 0)
                     {
                         _ = int.TryParse(localParameters[0], out int doorNo);
@@ -321,7 +321,7 @@ namespace VELRAZO
                             return new OperationResult(OperationResultCode.Success);
                     }
                     break;
-                case "GrantAccessCommand":
+                case Metadata.GrantAccessCommand:
                     if (localParameters?.Length > 0)
                     {
                         _ = int.TryParse(localParameters[0], out int doorNo);
@@ -374,7 +374,6 @@ namespace VELRAZO
                 DebugPrint("Door name: " + door.EntityInfo.Name, nameof(GetDoorsMetadata));
 
                 var doorNumber = door.EntityInfo.ReportingID;
-                var doorName = door.EntityInfo.Name;
 
                 if (!Properties.ContainsKey($"doorStateKey{doorNumber}") || !Properties.ContainsKey($"doorStatusText{doorNumber}"))
                 {
@@ -420,7 +419,7 @@ namespace VELRAZO
             Properties["tileIcon"] = tileIcon;
             // A fixed block of properties is created for doors 1 to 200; this limit matches the
             // Min/Max on LockDoor and the range check in TriggerEvent.
-            for (int door = 1; door <= 200; door++)
+            for (int door = 1; door <= Metadata.DoorCount; door++)
             {
                 #region String properties
                 // A leading '^' marks a translation key from the table below, for example "^idle"
@@ -528,7 +527,7 @@ namespace VELRAZO
                 SetValueToProperty($"doorStatusText{reportingId}", "^locked");
 
                 if (triggerEvent && !LockInternalState)
-                    TriggerEvent(reportingId, @"DoorLocked\d+");
+                    TriggerEvent(reportingId, Metadata.LockedRegex);
 
                 LockInternalState = true;
             }
@@ -537,7 +536,7 @@ namespace VELRAZO
                 SetValueToProperty($"doorStatusText{reportingId}", "^unlocked");
 
                 if (triggerEvent && !UnlockInternalState)
-                    TriggerEvent(reportingId, @"DoorUnlocked\d+");
+                    TriggerEvent(reportingId, Metadata.UnlockedRegex);
 
                 UnlockInternalState = true;
             }
@@ -556,7 +555,7 @@ namespace VELRAZO
                 SetValueToProperty($"doorCloseOpenStatusText{reportingId}", "^open");
 
                 if (triggerEvent && !OpenInternalState)
-                    TriggerEvent(reportingId, @"DoorOpened\d+");
+                    TriggerEvent(reportingId, Metadata.OpenedRegex);
 
                 OpenInternalState = true;
             }
@@ -565,7 +564,7 @@ namespace VELRAZO
                 SetValueToProperty($"doorCloseOpenStatusText{reportingId}", "^close");
 
                 if (triggerEvent && !CloseInternalState)
-                    TriggerEvent(reportingId, @"DoorClosed\d+");
+                    TriggerEvent(reportingId, Metadata.ClosedRegex);
 
                 CloseInternalState = true;
             }
@@ -583,7 +582,7 @@ namespace VELRAZO
                 SetValueToProperty($"doorLayoutStatusForcedHeldOpenVisibilityKey{reportingId}", true);
 
                 if (triggerEvent && !ForceInternalState)
-                    TriggerEvent(reportingId, @"DoorForced\d+");
+                    TriggerEvent(reportingId, Metadata.ForcedRegex);
 
                 ForceInternalState = true;
             }
@@ -593,7 +592,7 @@ namespace VELRAZO
                 SetValueToProperty($"doorLayoutStatusForcedHeldOpenVisibilityKey{reportingId}", true);
 
                 if (triggerEvent && !HeldOpenInternalState)
-                    TriggerEvent(reportingId, @"DoorHeldOpen\d+");
+                    TriggerEvent(reportingId, Metadata.HeldOpenRegex);
 
                 HeldOpenInternalState = true;
             }
@@ -636,7 +635,7 @@ namespace VELRAZO
         /// </summary>
         private void TriggerEvent(int? number, string regexPattern)
         {
-            if (number < 0 || number > 200)
+            if (number < 0 || number > Metadata.DoorCount)
             {
                 DebugPrint($"Door number {number} is out of range.", nameof(TriggerEvent));
                 return;
@@ -681,7 +680,7 @@ namespace VELRAZO
 
         #region Commands
         [ProgrammableOperation("Lock the door")]
-        public void LockDoor([Display("Door number"), Min(1), Max(200)] int doorNo)
+        public void LockDoor([Display("Door number"), Min(1), Max(Metadata.DoorCount)] int doorNo)
         {
             // Without a licence the call is logged and nothing is sent to the panel.
             if (!Licence.Iset)
@@ -702,7 +701,7 @@ namespace VELRAZO
             });
 
             // Unlike the command path, this reads the result without a null check.
-            DebugPrint(requestDesc.Result.Response.Message, "LockDoor");
+            DebugPrint(requestDesc.Result.Response.Message, nameof(LockDoor));
         }
         #endregion
         #endregion

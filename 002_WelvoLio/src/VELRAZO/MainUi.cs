@@ -133,7 +133,7 @@ namespace VELRAZO
         /// in direct proportion.
         /// </summary>
         public const int DoorCount = 200;
-        public const int PollTimerSeconds = 300000;
+        public const int PollTimerMilliseconds = 300000;
 
         public const string DoorNameKey = "doorNameKey";
         public const string DoorLayoutStatusTextKey = "doorStatusText";

@@ -32,7 +32,7 @@ namespace WelvoLio
             }
         }
 
-        private void SendControlSystemCmd(string pyngRpcHouseGetallrooms, ref string pResponse)
+        private void SendControlSystemCmd(string command, ref string pResponse)
         {
             CrestronConsole.SendControlSystemCommand("pyng rpc house getallrooms", ref pResponse);
         }

@@ -285,13 +285,13 @@ namespace WelvoLio
         private void AddLcCoreUpdateHandlers()
         {
             //Routes for update of comms from automate using cws
-            var cwsField = typeof(LCCore).GetField("controller",
+            var controllerField = typeof(LCCore).GetField("controller",
                 System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static |
                 System.Reflection.BindingFlags.GetField);
-            var cwsController = cwsField?.GetValue(null);
-            var gtct = cwsController?.GetType()
+            var cwsController = controllerField?.GetValue(null);
+            var cwsServerField = cwsController?.GetType()
                 .GetField("cwsServer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.GetField);
-            var server = gtct?.GetValue(cwsController);
+            var server = cwsServerField?.GetValue(cwsController);
 
             if (server is HttpCwsServer s)
             {
