@@ -169,8 +169,8 @@ namespace WelvoLio
                 // The upload is read only after the token check passes.
                 FileManager.SaveFile(httpListenerContext.Request);
 
-                using (StreamWriter streamWriter2 = new StreamWriter(httpListenerContext.Response.OutputStream, System.Text.Encoding.UTF8))
-                    streamWriter2.WriteLine(JsonConvert.SerializeObject(new JsendResponse { Status = Apistatus.success, Data = "File upload Success" }, Formatting.Indented));
+                using (StreamWriter streamWriter = new StreamWriter(httpListenerContext.Response.OutputStream, System.Text.Encoding.UTF8))
+                    streamWriter.WriteLine(JsonConvert.SerializeObject(new JsendResponse { Status = Apistatus.success, Data = "File upload Success" }, Formatting.Indented));
 
                 httpListenerContext.Response.Close();
             }
@@ -412,8 +412,7 @@ namespace WelvoLio
             {
                 var str = FileControl.readFile(Path.Combine(LcCoreMetadata.LocationsJsonDirectory,
                     LcCoreMetadata.LocationsJsonFilename));
-                Locations rcf2 = Parsers.ParseLocations(str);
-                SystemLocations = rcf2;
+                SystemLocations = Parsers.ParseLocations(str);
             }
         }
         private static void UpdateDevices()
@@ -422,8 +421,8 @@ namespace WelvoLio
             {
                 var str = FileControl.readFile(Path.Combine(LcCoreMetadata.DevicesJsonDirectory,
                     LcCoreMetadata.DevicesJsonFilename));
-                var rcf = JsonConvert.DeserializeObject<dynamic>(str);
-                SystemDevices = Parsers.ParseDevices(rcf);
+                var devicesJson = JsonConvert.DeserializeObject<dynamic>(str);
+                SystemDevices = Parsers.ParseDevices(devicesJson);
             }
         }
 
@@ -778,11 +777,11 @@ namespace WelvoLio
         public static string getWebAppUrl()
         {
             //Get Addapter ID
-            var addapter = CrestronEthernetHelper.GetAdapterdIdForSpecifiedAdapterType(EthernetAdapterType.EthernetLANAdapter);
+            var adapter = CrestronEthernetHelper.GetAdapterdIdForSpecifiedAdapterType(EthernetAdapterType.EthernetLANAdapter);
 
-            string ipadd = CrestronEthernetHelper.GetEthernetParameter(CrestronEthernetHelper.ETHERNET_PARAMETER_TO_GET.GET_CURRENT_IP_ADDRESS, addapter);
-            string port = CrestronEthernetHelper.GetEthernetParameter(CrestronEthernetHelper.ETHERNET_PARAMETER_TO_GET.GET_SERVICE_PORT, addapter);
-            string url = $"http://{ipadd}{(port=="80"?"":":"+port)}/LCD/index.html";
+            string ipAddress = CrestronEthernetHelper.GetEthernetParameter(CrestronEthernetHelper.ETHERNET_PARAMETER_TO_GET.GET_CURRENT_IP_ADDRESS, adapter);
+            string port = CrestronEthernetHelper.GetEthernetParameter(CrestronEthernetHelper.ETHERNET_PARAMETER_TO_GET.GET_SERVICE_PORT, adapter);
+            string url = $"http://{ipAddress}{(port=="80"?"":":"+port)}/LCD/index.html";
             return url;
         }
 
